@@ -639,6 +639,7 @@ namespace StageControl {
       this.DISP.TabStop = false;
       this.DISP.Text = "E";
       this.DISP.UseVisualStyleBackColor = false;
+      this.DISP.Click += new System.EventHandler(this.DISP_Click);
       // 
       // DIR
       // 

@@ -1883,7 +1883,7 @@ namespace StageControl
             break;
         }
 
-        switch (Mode)
+        switch (this.DISP.Text)
         {
           case "E":
             // EncoderPosition.Tag holds the colour name to restore, so it has to stay a colour

@@ -339,10 +339,9 @@ namespace SystemParam
 					}
 					else
 					{
-						// The lower bound is half the CCW limit minus one, not the limit itself.
-						// With CCW -1000 the threshold is -501: input -600 sets CW to -999, while
-						// input -400 is kept as is.
-						if (pulsenum < (CcwLimitPulse / 2 - 1))
+						// Keeps CW strictly above CCW: a value below the current CCW limit becomes
+						// CCW+1, as in Cru_SysParamE.
+						if (pulsenum < CcwLimitPulse)
 						{
 							_CwSoftLimit = CcwLimitPulse + 1;
 						}
