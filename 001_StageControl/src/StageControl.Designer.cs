@@ -4,18 +4,26 @@ namespace StageControl
     {
         #region コンポーネント デザイナーで生成されたコード
 
-        /// <summary> 
-        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を 
-        /// コード エディターで変更しないでください。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.SerialController = new SerialControl.SerialController(this.components);
-        }
+        // The controls that InitializeComponent in StageControl.6.cs creates.
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel StatusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel StatusLabel2;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripComboBox ComPortComboBox;
+        private System.Windows.Forms.ToolStripComboBox BaudRateComboBox;
+        private System.Windows.Forms.ToolStripComboBox LoggingComboBox1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripTextBox IpAddress;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripTextBox tcpIpPort;
+        private System.Windows.Forms.ToolStripComboBox LoggingComboBox2;
+        private SerialControl.SerialControl serialControl1;
 
         #endregion
-
-        private SerialControl.SerialController SerialController;
     }
 }

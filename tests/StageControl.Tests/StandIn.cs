@@ -1,0 +1,70 @@
+namespace StageControl.Tests
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+
+    /// <summary>
+    /// Starts the controller stand-in on a free loopback port and a StageControl connected to it
+    /// over TCP/IP, as the example does.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public readonly Process Process;
+        public readonly int Port;
+        public readonly StageControl Control;
+
+        public StandIn(string model = "ARIES", string extra = "", bool connect = true)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ControllerStandIn.exe");
+            Process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {Port} --model {model} {extra}")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            });
+            Process.StandardOutput.ReadLine();
+            Control = new StageControl();
+            Control.TcpIplSelected = true;
+            Control.IPAddress = "127.0.0.1";
+            Control.TcpIPPort = Port;
+            if (connect)
+            {
+                Control.Connect();
+            }
+        }
+
+        /// <summary>Presses the stand-in's emergency switch.</summary>
+        public void PressEmergency()
+        {
+            Process.StandardInput.WriteLine("EMG");
+            Process.StandardInput.Flush();
+            System.Threading.Thread.Sleep(100);
+        }
+
+        /// <summary>Waits until no axis is busy, reading the status the way BusyLoop does.</summary>
+        public void WaitIdle()
+        {
+            var end = DateTime.Now.AddSeconds(5);
+            do
+            {
+                Control.MillisecTimer(50);
+                Control.ReadPositionsAndStatus(Control.AxisControls1);
+            } while (Array.IndexOf(Control.Busy, true) >= 0 && DateTime.Now < end);
+        }
+
+        public void Dispose()
+        {
+            Control.StopRequest = true;
+            Control.Dispose();
+            try { Process.Kill(); } catch (InvalidOperationException) { }
+            Process.Dispose();
+        }
+    }
+}
