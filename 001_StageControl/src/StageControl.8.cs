@@ -87,6 +87,15 @@ namespace StageControl
         }
 
         /// <summary>
+        /// The panels and, below them, the status strip, so the strip does not cover the panels.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size Panels = tableLayoutPanel1.GetPreferredSize(proposedSize);
+            return new Size(Panels.Width, Panels.Height + statusStrip1.Height);
+        }
+
+        /// <summary>
         /// Rebuilds the axis panels and lays them out in tableLayoutPanel1, the digital I/O panel
         /// in the last row.
         /// </summary>
