@@ -848,16 +848,16 @@ namespace StageControl
           case "SC-400":
           case "SC-410":
           case "SC-800":
-            return sC_SysParam1.CwSoftLimit;
+            return this.Language.Equals("ja") ? sC_SysParam1.CwSoftLimit : sC_SysParam2.CwSoftLimit;
           case "CRUX":
           case "CRUX-A":
           case "CRUX-D":
-            return cru_SysParam1.CwSoftLimit;
+            return this.Language.Equals("ja") ? cru_SysParam1.CwSoftLimit : cru_SysParam2.CwSoftLimit;
           case "ARIES":
           case "TURUS":
           case "HTS-16C-4":
           default:
-            return ari_SysParam1.CwSoftLimit;
+            return this.Language.Equals("ja") ? ari_SysParam1.CwSoftLimit : ari_SysParam2.CwSoftLimit;
         }
       }
       set
@@ -870,18 +870,18 @@ namespace StageControl
           case "SC-400":
           case "SC-410":
           case "SC-800":
-            sC_SysParam1.CwSoftLimit = value;
+            if (this.Language.Equals("ja")) sC_SysParam1.CwSoftLimit = value; else sC_SysParam2.CwSoftLimit = value;
             break;
           case "CRUX":
           case "CRUX-A":
           case "CRUX-D":
-            cru_SysParam1.CwSoftLimit = value;
+            if (this.Language.Equals("ja")) cru_SysParam1.CwSoftLimit = value; else cru_SysParam2.CwSoftLimit = value;
             break;
           case "ARIES":
           case "TAURUS":
           case "HTS-16C-4":
           default:
-            ari_SysParam1.CwSoftLimit = value;
+            if (this.Language.Equals("ja")) ari_SysParam1.CwSoftLimit = value; else ari_SysParam2.CwSoftLimit = value;
             break;
         }
       }

@@ -336,11 +336,21 @@ namespace StageControl
                     case "SC-410":
                     case "SC-800":
                         RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref Those);
-                        // Only sC_SysParam1 is filled for SC controllers, whatever the language.
-                        AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                        AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                        AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime = Those[2];
-                        AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime = Those[3];
+                        switch (Language)
+                        {
+                            case "ja":
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed = Those[0];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed = Those[1];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime = Those[2];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime = Those[3];
+                                break;
+                            default:
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].StartSpeed = Those[0];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].TopSpeed = Those[1];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].AccTime = Those[2];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].DecTime = Those[3];
+                                break;
+                        }
                         break;
                     case "CRUX":
                     case "CRUX-A":

@@ -216,9 +216,9 @@ namespace StageControl
                 if (IsARIorTAUorHTS)
                 {
                     String CaptionText = "";
-                    // The caption is set only while EmergencySignal is 0; otherwise the tooltip is
-                    // set to an empty string, which clears it.
-                    if (DigitalIO1.EmergencySignal.Equals(0))
+                    // The caption is set only while EmergencySignal is 1, when EMG_Click releases
+                    // the stop; otherwise the tooltip is set to an empty string, which clears it.
+                    if (DigitalIO1.EmergencySignal.Equals(1))
                     {
                         switch (Language)
                         {
@@ -661,9 +661,7 @@ namespace StageControl
                             case "ja":
                                 return AxisControls1[0].ari_SysParam1.SubnetMask;
                             default:
-                                // The ja branch reads axis 0 and the other branch reads axis 1, so
-                                // outside ja at least two axis controls must exist.
-                                return AxisControls1[1].ari_SysParam2.SubnetMask;
+                                return AxisControls1[0].ari_SysParam2.SubnetMask;
                         }
                 }
                 return "";

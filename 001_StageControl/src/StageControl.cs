@@ -635,7 +635,7 @@ namespace StageControl
                     }
                 }
 
-                // Waits twice, 500 ms apart, until the axis reports an absolute pulse of 0, so a
+                // Waits twice, 500 ms apart, until the axis reports a motor pulse of 0, so a
                 // brief zero during the approach is checked again. If the axis never reaches 0,
                 // this loop does not end.
                 for (var i = 0; i < 2; i++)
@@ -647,7 +647,7 @@ namespace StageControl
                             BusyLoop();
                         }
 
-                    } while (!AxisControl1.ABS_Pulse.Equals(0));
+                    } while (!AxisControl1.MotorPulse.Equals(0));
                     MillisecTimer(500);
                 }
             }
@@ -885,6 +885,8 @@ namespace StageControl
                             if (((Button)sender).Text.Equals("CCW"))
                             {
                                 pulse = AxisControls1[Index].CcwLimitPulse;
+                                // A tap on CCW steps toward CCW.
+                                Direc = -Direc;
                             }
                             else
                             {
