@@ -1,7 +1,10 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Linq;
+    using System.Windows.Forms;
     using System.IO;
     using System.Net;
     using System.Net.Sockets;
@@ -57,6 +60,35 @@ namespace StageControl.Tests
                 Control.MillisecTimer(50);
                 Control.ReadPositionsAndStatus(Control.AxisControls1);
             } while (Array.IndexOf(Control.Busy, true) >= 0 && DateTime.Now < end);
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it opens with Result; returns their captions.
+        /// </summary>
+        public static List<string> AnswerDialogs(Action action, DialogResult result = DialogResult.OK)
+        {
+            var captions = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    captions.Add(box.Text);
+                    box.DialogResult = result;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return captions;
         }
 
         public void Dispose()
