@@ -16,6 +16,7 @@ namespace StageControl.Tests
                 s.Control.ABS_Exec(1, 4, 1000);
                 s.WaitIdle();
                 Assert.Equal(1000, s.Control.AxisControls1[0].MotorPulse);
+                Assert.Equal("1000", s.Query("RDP1")[0]);
             }
         }
     }

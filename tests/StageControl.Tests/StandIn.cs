@@ -43,6 +43,28 @@ namespace StageControl.Tests
             }
         }
 
+        /// <summary>
+        /// Asks the stand-in directly (the control's connection is closed first, since the
+        /// stand-in serves one client at a time; the control reopens it on its next command) and
+        /// returns the reply's fields after the echo, or null for an "E" reply.
+        /// </summary>
+        public string[] Query(string command)
+        {
+            var transport = (SerialControl.SerialControl)typeof(StageControl)
+                .GetField("serialControl1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(Control);
+            transport.PortClose();
+            using (var client = new TcpClient("127.0.0.1", Port))
+            {
+                var stream = client.GetStream();
+                var bytes = System.Text.Encoding.ASCII.GetBytes("\x02" + command + "\r\n");
+                stream.Write(bytes, 0, bytes.Length);
+                var line = new StreamReader(stream, System.Text.Encoding.ASCII).ReadLine();
+                var words = line.Split('\t');
+                return words[0] == "C" ? words.Skip(2).ToArray() : null;
+            }
+        }
+
         /// <summary>Presses the stand-in's emergency switch.</summary>
         public void PressEmergency()
         {
