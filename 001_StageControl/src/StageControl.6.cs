@@ -938,6 +938,9 @@ namespace StageControl
         {
             try
             {
+                // The boxes show the address and port in use, which Closed writes back.
+                IpAddress.Text = IPAddress;
+                tcpIpPort.Text = TcpIPPort.ToString();
                 PrepareLoggingComboBox(LoggingComboBox2);
             }
             catch

@@ -82,6 +82,15 @@ namespace StageControl
             CreateAxisControls();
 
             contextMenuStrip2.Closed += ContextMenuStrip2_Closed;
+            // Both interface menus offer the settings file, through the dialogs whose FileOk
+            // handlers save and open it.
+            saveFileDialog1.Filter = openFileDialog1.Filter = "StageControl (*.cmxp)|*.cmxp|XML (*.xml)|*.xml";
+            openFileDialog1.FileName = "";
+            foreach (ContextMenuStrip Menu in new[] { contextMenuStrip1, contextMenuStrip2 })
+            {
+                Menu.Items.Add(Language.Equals("ja") ? "設定を保存..." : "Save settings...", null, (sender, e) => saveFileDialog1.ShowDialog());
+                Menu.Items.Add(Language.Equals("ja") ? "設定を開く..." : "Open settings...", null, (sender, e) => openFileDialog1.ShowDialog());
+            }
             SelectedInterFacelEvent += StageControl_SelectedInterFacelEvent;
             StageControl_SelectedInterFacelEvent(this, new SelectedInterfacelArgs(serialControl1.SelectedInterface));
         }
