@@ -379,7 +379,7 @@ namespace StageControl
               // is stored. So every position is the centre of its interval. Example: start 10,
               // interval 2, resolution 0.5 gives tempX = 4.5 and dx = 1, so the stored positions
               // are 5.5, 6.5, and so on.
-              tempX = (stageControl1.CygStartPoints[n] - (stageControl1.CygInterval / 2)) * stageControl1.Resolutions[n];
+              tempX = (stageControl1.CygStartPoints[0] - (stageControl1.CygInterval / 2)) * stageControl1.Resolutions[n];
               dx = stageControl1.CygInterval * stageControl1.Resolutions[n];
             }
             else
@@ -387,7 +387,7 @@ namespace StageControl
               // For a reverse scan the start is taken relative to the current motor position and
               // the step is negative. After the first step the first stored value is
               // MotorPositions[n] + (start - interval/2) * resolution.
-              tempX = stageControl1.MotorPositions[n] + (stageControl1.CygStartPoints[n] + (stageControl1.CygInterval / 2)) * stageControl1.Resolutions[n];
+              tempX = stageControl1.MotorPositions[n] + (stageControl1.CygStartPoints[0] + (stageControl1.CygInterval / 2)) * stageControl1.Resolutions[n];
               dx = -stageControl1.CygInterval * stageControl1.Resolutions[n];
             }
 
