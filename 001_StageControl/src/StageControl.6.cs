@@ -207,6 +207,8 @@ namespace StageControl
                         }
 
                         SetIntegralCountsOnCounterControl(Counts);
+                        // Counts holds the whole scan so far, so the chart is redrawn from it.
+                        RemoveDataFromChartOnCounterControl();
                         SetCountDataToChartOnCounterControl(Counts);
 
                         /*

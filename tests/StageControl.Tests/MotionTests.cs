@@ -1,0 +1,317 @@
+namespace StageControl.Tests
+{
+    using System;
+    using System.Runtime.ExceptionServices;
+    using System.Threading;
+    using System.Windows.Forms;
+    using Xunit;
+    using Timer = System.Windows.Forms.Timer;
+
+    /// <summary>
+    /// The motion jobs: positions and status, absolute, relative, several-axis and interpolated
+    /// moves, origin return and jog, each checked in the control and in the stand-in.
+    /// </summary>
+    public class MotionTests
+    {
+        private static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        [Fact]
+        public void ReadPositionsAndStatusShowsEveryAxisAsTheControllerHasIt()
+        {
+            using (var s = new StandIn())
+            {
+                // Axis 2 is moved behind the control's back, into a CW limit of 3000.
+                s.Query("WSY2/14/3000");
+                s.Query("APS2/4/5000/1");
+                s.Control.ReadPositionsAndStatus(s.Control.AxisControls1);
+                Assert.Equal(new[] { false, true, false, false }, s.Control.Busy);
+
+                s.Control.MillisecTimer(800);
+                s.Control.ReadPositionsAndStatus(s.Control.AxisControls1);
+                var x = s.Control.AxisControls1[0];
+                var y = s.Control.AxisControls1[1];
+                Assert.Equal(new[] { false, false, false, false }, s.Control.Busy);
+                Assert.Equal(3000, y.MotorPulse);
+                Assert.Equal(3000, y.EncoderPulse);
+                // StatusSignals: CW limit, CCW limit, NORG, ORG.
+                Assert.Equal(new[] { 1, 0, 0, 0 }, y.StatusSignals);
+                Assert.Equal(new[] { 0, 0, 1, 0 }, x.StatusSignals);
+                Assert.Contains("I have a connection to ARIES Ver.1.5.0.", s.Control.StatusText);
+            }
+        }
+
+        [Fact]
+        public void CheckStatusLoopEndsWithTheEmergencyText()
+        {
+            using (var s = new StandIn())
+            {
+                var ticks = 0;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (sender, e) =>
+                {
+                    if (++ticks == 1)
+                    {
+                        // While the loop polls, an axis moves and the emergency switch stops it.
+                        s.Query("APS2/4/3000/1");
+                        s.PressEmergency();
+                    }
+                    else if (ticks > 15)
+                    {
+                        // Safety: the loop must not hang the test when it misses the signal.
+                        s.Control.StopRequest = true;
+                    }
+                };
+                timer.Start();
+                s.Control.CheckStatusLoop();
+                timer.Dispose();
+
+                Assert.Contains("I detected the EMG signal.", s.Control.StatusText);
+                Assert.False(s.Control.StopRequest);
+                Assert.False(s.Control.StatusLoopRunning);
+                Assert.Equal(1, s.Control.DigitalIO1.EmergencySignal);
+                var stopped = s.Query("RDP2")[0];
+                Assert.NotEqual("3000", stopped);
+                Assert.Equal(stopped, s.Control.AxisControls1[1].MotorPulse.ToString());
+            }
+        }
+
+        [Fact]
+        public void AbsButtonMovesTheAxisToTheTypedPosition()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[2];
+                axis.ABS_Position.Text = "2000";
+                Assert.Empty(StandIn.AnswerDialogs(() => axis.ABS.PerformClick()));
+
+                Assert.Equal(2000, axis.MotorPulse);
+                Assert.True(axis.REL.Enabled);
+                Assert.Equal("2000", s.Query("RDP3")[0]);
+            }
+        }
+
+        [Fact]
+        public void RelMovesByTheAmountInTheDirectionOfDir()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[0];
+                s.Control.REL_Exec(1, 4, 1500);
+                s.WaitIdle();
+                Assert.Equal(1500, axis.MotorPulse);
+
+                axis.REL_Position.Text = "500";
+                axis.DIR.PerformClick();
+                Assert.Empty(StandIn.AnswerDialogs(() => axis.REL.PerformClick()));
+                Assert.Equal(1000, axis.MotorPulse);
+                Assert.True(axis.ABS.Enabled);
+                Assert.Equal("1000", s.Query("RDP1")[0]);
+            }
+        }
+
+        [Fact]
+        public void AMoveAskedOfAMovingAxisStopsItInstead()
+        {
+            using (var s = new StandIn())
+            {
+                // Table 0 (1000 pulses/s) takes the full second for 5000 pulses.
+                s.Control.ABS_Exec(1, 0, 5000);
+                s.Control.MillisecTimer(200);
+                s.Control.ReadPositionsAndStatus(s.Control.AxisControls1);
+                s.Control.ABS_Exec(1, 4, 100);
+                s.WaitIdle();
+
+                var stopped = s.Control.AxisControls1[0].MotorPulse;
+                Assert.InRange(stopped, 101, 4999);
+                Assert.Equal(stopped.ToString(), s.Query("RDP1")[0]);
+            }
+        }
+
+        [Fact]
+        public void MpsMovesSeveralAxesAndClampsATargetToTheSoftLimit()
+        {
+            using (var s = new StandIn())
+            {
+                // The user sets the CW soft limit of axis 2 in its property grid.
+                var y = s.Control.AxisControls1[1];
+                y.ari_SysParam2.CwSoftLimit = "2000";
+                s.Control.PutAxisParams(y);
+
+                Assert.Empty(StandIn.AnswerDialogs(() => s.Control.MPS_Exec(
+                    new[] { 1, 2 }, new[] { 1, 0 }, new[] { 4, 4 }, new[] { -700, 6000 })));
+                s.WaitIdle();
+
+                Assert.Equal(-700, s.Control.AxisControls1[0].MotorPulse);
+                Assert.Equal(2000, y.MotorPulse);
+                Assert.Equal("-700", s.Query("RDP1")[0]);
+                Assert.Equal("2000", s.Query("RDP2")[0]);
+            }
+        }
+
+        [Fact]
+        public void InterpolationMovesTheSelectedAxesSoThatTheyArriveTogether()
+        {
+            using (var s = new StandIn())
+            {
+                var x = s.Control.AxisControls1[0];
+                var y = s.Control.AxisControls1[1];
+                s.Control.SpsUsed = true;
+                x.ABS_Position.Text = "4000";
+                y.ABS_Position.Text = "400";
+                y.SelectButton.PerformClick();
+
+                // 4000 pulses take 0.8 s; on its own, y's 400 pulses would end after 0.2 s.
+                var yMovingHalfway = false;
+                var sample = new Timer { Interval = 400 };
+                sample.Tick += (sender, e) =>
+                {
+                    sample.Stop();
+                    yMovingHalfway = y.BusyStatus.Equals(1);
+                };
+                sample.Start();
+                Assert.Empty(StandIn.AnswerDialogs(() => x.ABS.PerformClick()));
+                sample.Dispose();
+
+                Assert.True(yMovingHalfway);
+                Assert.Equal(new[] { 4000, 400 }, new[] { x.MotorPulse, y.MotorPulse });
+                Assert.Equal("4000", s.Query("RDP1")[0]);
+                Assert.Equal("400", s.Query("RDP2")[0]);
+            }
+        }
+
+        [Fact]
+        public void InterpolationRefusesATargetBeyondASoftLimitAndMovesNothing()
+        {
+            using (var s = new StandIn())
+            {
+                s.Control.AxisControls1[1].ari_SysParam2.CwSoftLimit = "2000";
+                s.Control.AxisControls1[0].ari_SysParam2.CcwSoftLimit = "-500";
+
+                var over = Assert.Throws<Exception>(() => s.Control.SPS_Exec(new[] { 1, 2 }, new[] { 1000, 3000 }, 0, 4));
+                Assert.Equal("Input motorpulse of PM2 is over CW limit.", over.Message);
+                var under = Assert.Throws<Exception>(() => s.Control.SPS_Exec(new[] { 1, 2 }, new[] { -1000, 0 }, 0, 4));
+                Assert.Equal("Input motorpulse of PM1 is under CCW limit.", under.Message);
+
+                Assert.Equal("0", s.Query("RDP1")[0]);
+                Assert.Equal("0", s.Query("RDP2")[0]);
+                Assert.Equal("0", s.Query("STR2")[0]);
+            }
+        }
+
+        [Fact]
+        public void RecoverReturnsTheAxisToOriginWhateverTheAbsTextHolds()
+        {
+            WithinSeconds(10, s =>
+            {
+                var axis = s.Control.AxisControls1[0];
+                s.Control.ABS_Exec(1, 4, 2000);
+                s.WaitIdle();
+                axis.ABS_Position.Text = "500";
+                Assert.Empty(StandIn.AnswerDialogs(() => axis.Recover.PerformClick()));
+
+                Assert.Equal(0, axis.MotorPulse);
+                Assert.Equal(new[] { 0, 0, 1, 1 }, axis.StatusSignals);
+                Assert.Equal("0", s.Query("RDP1")[0]);
+            });
+
+            // SC models home through PMS (speed) and PMH; the stand-in refuses ORG there.
+            using (var s = new StandIn("SC-410"))
+            {
+                s.Query("APS1/4/1500/1");
+                s.Control.MillisecTimer(500);
+                s.Control.ORG_Exec(1, 4);
+                s.WaitIdle();
+                Assert.Equal(0, s.Control.AxisControls1[0].MotorPulse);
+                Assert.Equal("0", s.Query("RDP1")[0]);
+                Assert.Equal("1", s.Query("STR1")[2]);
+            }
+        }
+
+        [Fact]
+        public void HeldJogRunsTowardTheSoftLimitAndStopsOnRelease()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[0];
+                axis.ari_SysParam2.CwSoftLimit = "100000";
+                var release = new Timer { Interval = 400 };
+                release.Tick += (sender, e) =>
+                {
+                    release.Stop();
+                    s.Control.JogButtonMouseUp(axis.JogCwButton, Left);
+                };
+                release.Start();
+                s.Control.JogButtonMouseDown(axis.JogCwButton, Left);
+                release.Dispose();
+
+                var stopped = axis.MotorPulse;
+                Assert.InRange(stopped, 1, 99999);
+                Assert.Equal(stopped.ToString(), s.Query("RDP1")[0]);
+                Assert.Equal(0, s.Control.PM_NumberOfJogButton);
+                Assert.False(s.Control.JogBtnStatus);
+            }
+        }
+
+        [Fact]
+        public void JogTapStepsOnePulseTheWayOfThePressedButton()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[0];
+                Tap(s, axis.JogCcwButton);
+                Assert.Equal(-1, axis.MotorPulse);
+                Assert.Equal("-1", s.Query("RDP1")[0]);
+
+                Tap(s, axis.JogCwButton);
+                Assert.Equal(0, axis.MotorPulse);
+                Assert.Equal("0", s.Query("RDP1")[0]);
+            }
+        }
+
+        /// <summary>Presses the jog button and releases it within the 100 ms of a tap.</summary>
+        private static void Tap(StandIn s, Button button)
+        {
+            var release = new Timer { Interval = 20 };
+            release.Tick += (sender, e) =>
+            {
+                release.Stop();
+                s.Control.JogButtonMouseUp(button, Left);
+            };
+            release.Start();
+            s.Control.JogButtonMouseDown(button, Left);
+            release.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the body with a connected stand-in on a thread of its own, and fails instead of
+        /// hanging when the body has not ended in time.
+        /// </summary>
+        private static void WithinSeconds(int seconds, Action<StandIn> body)
+        {
+            StandIn s = null;
+            ExceptionDispatchInfo error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    using (s = new StandIn())
+                    {
+                        body(s);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ExceptionDispatchInfo.Capture(ex);
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(seconds * 1000))
+            {
+                try { s?.Process.Kill(); } catch (InvalidOperationException) { }
+                Assert.Fail(string.Format("The control did not return within {0} s.", seconds));
+            }
+            error?.Throw();
+        }
+    }
+}

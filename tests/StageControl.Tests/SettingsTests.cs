@@ -1,0 +1,149 @@
+namespace StageControl.Tests
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>
+    /// The settings file, saving positions on a CRUX, the SC origin return, communication logging
+    /// and the COM port / baud-rate menu.
+    /// </summary>
+    public class SettingsTests
+    {
+        private static T Field<T>(StageControl control, string name) =>
+            (T)typeof(StageControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+
+        [Theory]
+        [InlineData(".xml")]
+        [InlineData(".cmxp")]
+        public void SettingsFileRestoresThePanelAndReconnects(string extension)
+        {
+            using (var s = new StandIn())
+            {
+                StageControl c = s.Control;
+                AxisControl axis = c.AxisControls1[0];
+                string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+                try
+                {
+                    axis.AxisName = "Theta";
+                    axis.Resolution = 0.002;
+                    axis.SPEED.SelectedIndex = 7;
+                    c.SpsUsed = true;
+                    c.SaveExecToCMXP(path);
+
+                    axis.AxisName = "X";
+                    axis.Resolution = 0.5;
+                    axis.SPEED.SelectedIndex = 2;
+                    c.SpsUsed = false;
+                    c.IPAddress = "192.168.1.120";
+                    c.TcpIPPort = 1;
+                    s.Query("APS1/4/2000/0");
+                    c.OpenExecToCMXP(path);
+
+                    Assert.True(c.Connected);
+                    Assert.Equal("127.0.0.1", c.IPAddress);
+                    Assert.Equal(s.Port, c.TcpIPPort);
+                    Assert.Equal("Theta", axis.AxisName);
+                    Assert.Equal(0.002, axis.Resolution);
+                    Assert.Equal(7, axis.Speed);
+                    Assert.True(c.SpsUsed);
+                    Assert.Equal(2000, axis.MotorPulse);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void CruxSavesItsPositionsAndOtherControllersAreNotAsked()
+        {
+            using (var s = new StandIn("CRUX"))
+            {
+                s.Control.SAV_Exec();
+                Assert.Equal("C\tSAV", s.Control.ReceivedText);
+                Assert.Contains("Please do not power off CRUX", s.Control.StatusText);
+            }
+            using (var s = new StandIn())
+            {
+                s.Control.SAV_Exec();
+                Assert.DoesNotContain("CRUX", s.Control.StatusText);
+                Assert.DoesNotContain("SAV", s.Control.ReceivedText);
+            }
+        }
+
+        [Fact]
+        public void ScOriginReturnSetsTheHomingSpeedThenHomes()
+        {
+            using (var s = new StandIn("SC-410"))
+            {
+                AxisControl axis = s.Control.AxisControls1[0];
+                s.Control.ABS_Exec(1, 4, 3000);
+                s.WaitIdle();
+                Assert.Equal(3000, axis.MotorPulse);
+
+                // A homing speed the controller refuses: PMS answers E and PMH is not sent.
+                string reply = null;
+                s.Control.ORG_Exec(1, 12, ref reply);
+                Assert.Equal("E\tPMS1\t102", reply);
+                s.WaitIdle();
+                Assert.Equal(3000, axis.MotorPulse);
+
+                s.Control.ORG_Exec(axis);
+
+                Assert.Equal(0, axis.MotorPulse);
+                Assert.Equal("0", s.Query("RDP1")[0]);
+                Assert.Equal("1", s.Query("STR1")[2]);
+            }
+        }
+
+        [Fact]
+        public void LoggingComboBoxesSwitchTheCommunicationLog()
+        {
+            using (var s = new StandIn())
+            {
+                StageControl c = s.Control;
+                string log = Path.Combine(Path.GetTempPath(), "SerialControl.log");
+                int marker = new Random().Next(100000, 999999);
+
+                Field<ToolStripComboBox>(c, "LoggingComboBox2").SelectedIndex = 1;
+                Assert.False(c.LoggingComToFile);
+                c.TFR_Exec(marker);
+                Assert.DoesNotContain($"TFR{marker}/1", File.Exists(log) ? File.ReadAllText(log) : "");
+
+                Field<ToolStripComboBox>(c, "LoggingComboBox1").SelectedIndex = 0;
+                Assert.True(c.LoggingComToFile);
+                c.TFR_Exec(marker + 1);
+                string text = File.ReadAllText(log);
+                Assert.Contains($"SEND TFR{marker + 1}/1\r\n", text);
+                Assert.Contains($"RECV C\tTFR{marker + 1}\r\n", text);
+            }
+        }
+
+        [Fact]
+        public void BaudRateMenuShowsTheCurrentRateAndSetsTheChosenOne()
+        {
+            using (var c = new StageControl())
+            {
+                var box = Field<ToolStripComboBox>(c, "BaudRateComboBox");
+                c.Baudrate = 19200;
+                c.MakeContextMenuOfSelectPort();
+                Assert.Equal("Baudrate: 19200", box.SelectedItem);
+                var ports = Field<ToolStripComboBox>(c, "ComPortComboBox");
+                Assert.Equal(c.AvailablePortNames, ports.Items.Cast<string>());
+                Assert.Equal(ports.Items.IndexOf(c.PortName), ports.SelectedIndex);
+
+                box.SelectedIndex = box.Items.IndexOf("Baudrate: 57600");
+                Assert.Equal(57600, c.Baudrate);
+                c.Baudrate = 12345;
+                Assert.Equal(57600, c.Baudrate);
+                c.MakeContextMenuOfSelectPort();
+                Assert.Equal("Baudrate: 57600", box.SelectedItem);
+            }
+        }
+    }
+}
