@@ -168,7 +168,7 @@ namespace StageControl
                                 }
                                 else
                                 {
-                                    builder.Append("is ");
+                                    builder.Append(" is ");
                                 }
                                 builder.Append("not changed.");
                                 break;
@@ -1115,7 +1115,6 @@ namespace StageControl
                                 question = "Can you accept to cancel emergency stop?";
                                 break;
                         }
-                        serialControl1.Param.SendingText = "REM";
                         // With MsgBox true, Cancel skips sending REM, but STR below is still sent
                         // to every axis.
                         if (MsgBox)
@@ -1123,12 +1122,12 @@ namespace StageControl
                             DialogResult result1 = MessageBox.Show(question, Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                             if (result1.Equals(DialogResult.OK))
                             {
-                                serialControl1.SendRemoteCommand(1000);
+                                serialControl1.SendRemoteCommand("REM", 1000);
                             }
                         }
                         else
                         {
-                            serialControl1.SendRemoteCommand(1000);
+                            serialControl1.SendRemoteCommand("REM", 1000);
                         }
                         break;
                     default:

@@ -35,6 +35,8 @@ namespace StageControl
         private bool spsUsed = false;
         private ArrayList _MovingAxisOnGUI = new ArrayList();
         private StringBuilder TempTextBuilder = new StringBuilder();
+        // The control whose UpdateSystemParameters the shared PropertyForm's SEND calls.
+        private static StageControl SendOwner;
 
         private int _ControlAxesCount = 4;
         // Before a controller is connected every PM number is offered.
@@ -638,7 +640,11 @@ namespace StageControl
                 }
                 PropertyGridInit(AxisControls1[Index]);
                 // The form is shared, so SEND is handed to the control that opened it.
-                PropertyForm.Instance.SEND.Click -= UpdateSystemParameters;
+                if (SendOwner != null)
+                {
+                    PropertyForm.Instance.SEND.Click -= SendOwner.UpdateSystemParameters;
+                }
+                SendOwner = this;
                 PropertyForm.Instance.SEND.Click += UpdateSystemParameters;
                 PropertyForm.Instance.Show();
                 PropertyForm.Instance.BringToFront();
@@ -966,6 +972,7 @@ namespace StageControl
                 PropertyForm.Instance.propertyGrid1.SelectedObject = SysParamOf(AxisControl1);
                 PropertyForm.Instance.PM_Number = AxisControl1.PM_Number;
                 PropertyForm.Instance.PropertyChanged = false;
+                PropertyForm.Instance.TcpIpParamChanged = false;
                 SetToolTip(PropertyForm.Instance);
             }
             catch
