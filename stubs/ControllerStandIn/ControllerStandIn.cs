@@ -95,15 +95,17 @@ namespace ControllerStandIn
         readonly Channel[] channels = { new Channel { No = 1 }, new Channel { No = 2 } };
         readonly int[] outputs = new int[8];
         readonly int[] triggerTypes = new int[2];
-        int[] ip = { 192, 168, 1, 120 };
+        // the network settings start as the address and port the stand-in listens on
+        int[] ip = { 127, 0, 0, 1 };
         int[] subnet = { 255, 255, 255, 0 };
-        int tcpPort = 12321;
+        int tcpPort;
         bool emergency;
         string echo;
         List<Axis> waitFor;
 
-        public Controller(string model, string version, int axisCount, string options, HashSet<int> refused)
+        public Controller(string model, string version, int axisCount, string options, HashSet<int> refused, int port)
         {
+            tcpPort = port;
             this.model = model;
             this.version = version;
             this.options = options;
@@ -146,7 +148,7 @@ namespace ControllerStandIn
         }
 
         // ARIES family: start, top, acc, dec, pattern (0..11). CRUX: start, top, acc, curve (0..9).
-        // SC: start, top, acc, dec (1..11; a move with table 0 uses SYS 1..4).
+        // SC: start, top, acc, dec (1..11; table 0 is SYS 1..4).
         int[][] DefaultTables()
         {
             var tables = new int[Crux ? 10 : 12][];
@@ -172,8 +174,6 @@ namespace ControllerStandIn
             }
             return tables;
         }
-
-        int FirstTable => SC ? 1 : 0;
 
         bool MotionTable(int no) => no >= 0 && no <= (Crux ? 9 : 11);
 
@@ -536,12 +536,18 @@ namespace ControllerStandIn
                 case "RTB":
                 case "WTB":
                     {
-                        if (v.Length < 1 || v[0] < FirstTable || v[0] >= a.Tables.Length) return E(102);
-                        int[] t = a.Tables[v[0]];
+                        if (v.Length < 1 || v[0] < 0 || v[0] >= a.Tables.Length) return E(102);
+                        // SC table 0 is SYS 1..4 (start, top, acc, dec)
+                        bool sys = SC && v[0] == 0;
+                        int[] t = sys ? new[] { a.Sys[1], a.Sys[2], a.Sys[3], a.Sys[4] } : a.Tables[v[0]];
                         if (command == "WTB")
                         {
                             if (v.Length < 1 + t.Length || v[2] < 1 || v[1] < 0) return E(102);
                             Array.Copy(v, 1, t, 0, t.Length);
+                            for (int f = 0; sys && f < t.Length; f++)
+                            {
+                                a.Sys[f + 1] = t[f];
+                            }
                             return C();
                         }
                         if (Crux) return C(v[0], t[0], t[1], t[2], t[3]);
@@ -756,7 +762,7 @@ namespace ControllerStandIn
                 return 2;
             }
 
-            var unit = new Controller(model, version, axisCount, options, refused);
+            var unit = new Controller(model, version, axisCount, options, refused, port);
             var listener = new TcpListener(IPAddress.Loopback, port);
             try
             {

@@ -188,8 +188,8 @@ namespace StageControl.Tests
                 int port = 0;
                 s.Control.RIP_Exec(ref address);
                 s.Control.RPT_Exec(ref port);
-                Assert.Equal("192.168.1.120", address);
-                Assert.Equal(12321, port);
+                Assert.Equal("127.0.0.1", address);
+                Assert.Equal(s.Port, port);
 
                 s.Control.WIP_Exec();
                 s.Control.WPT_Exec();

@@ -38,7 +38,7 @@ namespace StageControl.Tests
                     axis.Resolution = 0.5;
                     axis.SPEED.SelectedIndex = 2;
                     c.SpsUsed = false;
-                    c.IPAddress = "192.168.1.120";
+                    c.IPAddress = "127.0.0.2";
                     c.TcpIPPort = 1;
                     s.Query("APS1/4/2000/0");
                     c.OpenExecToCMXP(path);
