@@ -116,12 +116,14 @@ namespace StageControl
 		/// <remarks>Busy信号をチェックし、各軸の動作完了を確認し、再度、ポーリング開始</remarks>
 		public virtual void BusyLoop()
 		{
+			// A call while the loop runs leaves it to the running one, whose state the finally
+			// block below must not reset.
+			if (BusyLoopRunning == true)
+			{
+				return;
+			}
 			try
 			{
-				if (BusyLoopRunning == true)
-				{
-					return;
-				}
 				BusyLoopRunning = true;
 
 				bool ChangeFlag = false;
@@ -244,9 +246,10 @@ namespace StageControl
 							}
 						}
 					}
-					// Rebuilds the snapshot of moving axes only when at least one was removed, so
-					// the next pass polls just the axes still running.
-					if (ChangeFlag == true)
+					// Rebuilds the snapshot of moving axes when at least one was removed or another
+					// was added (an origin return started meanwhile), so the next pass polls just
+					// the axes still running.
+					if (ChangeFlag == true || movingAxes.Length != MovingAxisOnGUI.Count)
 					{
 						try
 						{

@@ -1010,7 +1010,7 @@ namespace StageControl
 
         /// <summary>
         /// The system parameter numbers that RSY_Exec(AxisControl, n) stores for this controller
-        /// family, with the field each one is stored in (the same names in both language sets).
+        /// family, with the property that holds its wire value (the same names in both language sets).
         /// </summary>
         private KeyValuePair<int, string>[] SysNumbers
         {
@@ -1053,7 +1053,7 @@ namespace StageControl
                             "15 CcwLimitPulse", "16 TopSpeedLimit", "21 LimitLogic", "22 NOrgSignalLogic", "23 OrgSignalLogic",
                             "31 EncMultiplicity", "32 EncPrescale", "33 EncCalcNum", "34 EncCalcDen", "35 EncRotateChange",
                             "36 EncZphaseLogic", "37 EncSyncWrite", "41 FeedBack", "42 PermitRange", "43 RetryCount", "44 WaitTime",
-                            "51 TrgSource", "52 TrgEdge", "53 TrgPitch", "54 TrgEncPitch", "55 TrgPulseWidth", "56 TrgLogic",
+                            "51 TrgSource", "52 TrgEdge", "53 TrgPitch", "54 TrgEncPitch", "55 TrgPulseWidthNo", "56 TrgLogic",
                             "61 Excitation", "62 ServoUsed", "63 ServoAlarmValid", "65 MictoStepMode", "99 StopEmg" };
                         break;
                     default:

@@ -188,9 +188,19 @@ namespace StageControl
                         }
                     }
 
-                    // The clamped pulses are sent in the order of PM_Numbers, and the one-argument
-                    // MPS_Exec numbers them 1, 2, 3 by their place in the array.
-                    MPS_Exec(MotorPulse);
+                    // The clamped pulses are sent with their own PM numbers: the first pulse, then
+                    // a (PM number, pulse) pair for each further axis, then a trailing 1.
+                    serialControl1.Param.SendingCommand = "MPS";
+                    serialControl1.Param.SendingPmNo = PM_Numbers[0];
+                    serialControl1.Param.SendingParameterAppend(MotorPulse[0]);
+                    for (var i = 1; i < MotorPulse.Length; i++)
+                    {
+                        serialControl1.Param.SendingParameterAppend(PM_Numbers[i]);
+                        serialControl1.Param.SendingParameterAppend(MotorPulse[i]);
+                    }
+
+                    serialControl1.Param.SendingParameterAppend(1);
+                    serialControl1.SendRemoteCommand(3000);
                 }
                 else
                 {
@@ -635,19 +645,21 @@ namespace StageControl
                     }
                 }
 
-                // Waits twice, 500 ms apart, until the axis reports a motor pulse of 0, so a
-                // brief zero during the approach is checked again. If the axis never reaches 0,
-                // this loop does not end.
+                // Waits twice, 500 ms apart, until the axis reports a motor pulse of 0 or is no
+                // longer busy (stopped short of the origin), so a brief zero during the approach is
+                // checked again. A BusyLoop already running follows the axis, which is now in
+                // MovingAxisOnGUI, so the waiting is left to it.
                 for (var i = 0; i < 2; i++)
                 {
                     do
                     {
-                        if (!BusyLoopRunning)
+                        if (BusyLoopRunning)
                         {
-                            BusyLoop();
+                            return;
                         }
 
-                    } while (!AxisControl1.MotorPulse.Equals(0));
+                        BusyLoop();
+                    } while (!AxisControl1.MotorPulse.Equals(0) && !AxisControl1.BusyStatus.Equals(0));
                     MillisecTimer(500);
                 }
             }

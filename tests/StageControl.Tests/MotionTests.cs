@@ -1,6 +1,8 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Drawing;
+    using System.Linq;
     using System.Runtime.ExceptionServices;
     using System.Threading;
     using System.Windows.Forms;
@@ -128,23 +130,23 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void MpsMovesSeveralAxesAndClampsATargetToTheSoftLimit()
+        public void AbsOnSelectedPanelsMovesThoseAxesAndClampsATargetToTheSoftLimit()
         {
             using (var s = new StandIn())
             {
-                // The user sets the CW soft limit of axis 2 in its property grid.
+                // The user sets the CW soft limit of axis 4 in its property grid.
                 var y = s.Control.AxisControls1[1];
-                y.ari_SysParam2.CwSoftLimit = "2000";
-                s.Control.PutAxisParams(y);
+                var w = s.Control.AxisControls1[3];
+                w.ari_SysParam2.CwSoftLimit = "2000";
+                s.Control.PutAxisParams(w);
+                y.ABS_Position.Text = "1500";
+                w.ABS_Position.Text = "6000";
+                w.SelectButton.PerformClick();
 
-                Assert.Empty(StandIn.AnswerDialogs(() => s.Control.MPS_Exec(
-                    new[] { 1, 2 }, new[] { 1, 0 }, new[] { 4, 4 }, new[] { -700, 6000 })));
-                s.WaitIdle();
+                Assert.Empty(StandIn.AnswerDialogs(() => y.ABS.PerformClick()));
 
-                Assert.Equal(-700, s.Control.AxisControls1[0].MotorPulse);
-                Assert.Equal(2000, y.MotorPulse);
-                Assert.Equal("-700", s.Query("RDP1")[0]);
-                Assert.Equal("2000", s.Query("RDP2")[0]);
+                Assert.Equal(new[] { 0, 1500, 0, 2000 }, s.Control.AxisControls1.Select(a => a.MotorPulse));
+                Assert.Equal(new[] { "0", "1500", "0", "2000" }, new[] { 1, 2, 3, 4 }.Select(pm => s.Query("RDP" + pm)[0]));
             }
         }
 
@@ -266,6 +268,51 @@ namespace StageControl.Tests
                 Assert.Equal(0, axis.MotorPulse);
                 Assert.Equal("0", s.Query("RDP1")[0]);
             }
+        }
+
+        [Fact]
+        public void HomeClickedAgainOrBesideAnotherMoveLeavesTheControlUsable()
+        {
+            WithinSeconds(20, s =>
+            {
+                var x = s.Control.AxisControls1[0];
+                var y = s.Control.AxisControls1[1];
+                s.Query("APS1/4/5000/1");
+                s.WaitIdle();
+
+                // A second Home click during the origin return stops it short of the origin.
+                Later(300, () => x.Recover.PerformClick());
+                Assert.Empty(StandIn.AnswerDialogs(() => x.Recover.PerformClick()));
+                Assert.InRange(x.MotorPulse, 1, 4999);
+                Assert.Equal(x.MotorPulse.ToString(), s.Query("RDP1")[0]);
+
+                // Home on No.2 while No.1 moves: both finish.
+                s.Query("APS2/4/1000/1");
+                s.WaitIdle();
+                x.ABS_Position.Text = "-3000";
+                Later(200, () => y.Recover.PerformClick());
+                Assert.Empty(StandIn.AnswerDialogs(() => x.ABS.PerformClick()));
+                Assert.Equal(new[] { -3000, 0 }, new[] { x.MotorPulse, y.MotorPulse });
+                Assert.Equal(new[] { 0, 0, 1, 1 }, y.StatusSignals);
+                Assert.NotEqual(Color.Lime, y.Recover.BackColor);
+
+                // The control is still usable: Home on No.1 returns it to the origin.
+                Assert.Empty(StandIn.AnswerDialogs(() => x.Recover.PerformClick()));
+                Assert.Equal(0, x.MotorPulse);
+                Assert.Equal("0", s.Query("RDP1")[0]);
+            });
+        }
+
+        /// <summary>Runs the action once, after the given time, on the thread that pumps messages.</summary>
+        private static void Later(int milliseconds, Action action)
+        {
+            var timer = new Timer { Interval = milliseconds };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Dispose();
+                action();
+            };
+            timer.Start();
         }
 
         /// <summary>Presses the jog button and releases it within the 100 ms of a tap.</summary>

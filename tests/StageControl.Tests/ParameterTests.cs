@@ -36,6 +36,8 @@ namespace StageControl.Tests
                     form.TcpIpParamChanged = false;
                     form.SEND.PerformClick();
                     Assert.Equal("55", s.Query("RSY2/43")[1]);
+                    // The trigger pulse width goes back as its code, not in microseconds.
+                    Assert.Equal("2", s.Query("RSY2/55")[1]);
                     Assert.False(form.PropertyChanged);
                     Assert.EndsWith("The syatem parameters were updated.", s.Control.StatusText);
                 }
