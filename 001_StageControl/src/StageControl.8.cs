@@ -84,14 +84,22 @@ namespace StageControl
             CreateAxisControls();
 
             contextMenuStrip2.Closed += ContextMenuStrip2_Closed;
-            // Both interface menus offer the settings file, through the dialogs whose FileOk
-            // handlers save and open it.
+            // Both interface menus offer the settings file, through the dialogs and their FileOk
+            // handlers. The file is opened once its dialog has closed, so that
+            // the status loop that Connect starts does not run inside the dialog's modal loop.
             saveFileDialog1.Filter = openFileDialog1.Filter = "StageControl (*.cmxp)|*.cmxp|XML (*.xml)|*.xml";
             openFileDialog1.FileName = "";
+            openFileDialog1.FileOk -= OpenFileDialog1_FileOk;
             foreach (ContextMenuStrip Menu in new[] { contextMenuStrip1, contextMenuStrip2 })
             {
                 Menu.Items.Add(Language.Equals("ja") ? "設定を保存..." : "Save settings...", null, (sender, e) => saveFileDialog1.ShowDialog());
-                Menu.Items.Add(Language.Equals("ja") ? "設定を開く..." : "Open settings...", null, (sender, e) => openFileDialog1.ShowDialog());
+                Menu.Items.Add(Language.Equals("ja") ? "設定を開く..." : "Open settings...", null, (sender, e) =>
+                {
+                    if (openFileDialog1.ShowDialog().Equals(DialogResult.OK))
+                    {
+                        OpenFileDialog1_FileOk(openFileDialog1, new CancelEventArgs());
+                    }
+                });
             }
             SelectedInterFacelEvent += StageControl_SelectedInterFacelEvent;
             StageControl_SelectedInterFacelEvent(this, new SelectedInterfacelArgs(serialControl1.SelectedInterface));
@@ -564,6 +572,11 @@ namespace StageControl
                     AxisControls1[i].PM_No_Init(Array.ConvertAll(AriesAxes, x => (object)x));
                     AxisControls1[i].PM_Number = AriesAxes[i];
                     GetAxisParams(AxisControls1[i]);
+                    if (IsARIorTAUorHTS)
+                    {
+                        // ServoUsed (SYS 62) decides whether the servo lamps are read.
+                        RSY_Exec(AxisControls1[i], 62);
+                    }
                 }
                 _Connected = true;
 
@@ -969,6 +982,13 @@ namespace StageControl
                     RSY_Exec(AxisControl1, SYS_Number);
                 }
                 RTB_Exec(AxisControl1);
+                if (IsARIorTAUorHTS)
+                {
+                    // The form shows, and SEND writes back, the controller's own network settings.
+                    RIP_Exec();
+                    RPT_Exec();
+                    RSN_Exec();
+                }
                 PropertyForm.Instance.propertyGrid1.SelectedObject = SysParamOf(AxisControl1);
                 PropertyForm.Instance.PM_Number = AxisControl1.PM_Number;
                 PropertyForm.Instance.PropertyChanged = false;

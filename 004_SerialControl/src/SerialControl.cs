@@ -551,7 +551,7 @@ namespace SerialControl
 
         /// <summary>
         /// Appends one exchange to the log file when logging is on, keeping the file to at most
-        /// <see cref="LengthOfLog"/> characters.
+        /// <see cref="LengthOfLog"/> characters: past that, the newest half is kept.
         /// </summary>
         private void WriteLog(string sent, string reply)
         {
@@ -567,7 +567,8 @@ namespace SerialControl
                 if (new FileInfo(LogFilePath).Length > LengthOfLog)
                 {
                     string log = File.ReadAllText(LogFilePath);
-                    int keep = Math.Max(0, LengthOfLog);
+                    // Half is kept, so the file is rewritten once in many exchanges, not at each.
+                    int keep = Math.Max(0, LengthOfLog / 2);
                     if (log.Length > keep)
                     {
                         log = log.Substring(log.Length - keep);

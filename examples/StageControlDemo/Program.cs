@@ -14,6 +14,9 @@ namespace StageControlDemo
         private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // The control reports a bad input by throwing out of its handlers: the message is shown
+            // and the window stays, so the user can correct the field.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "StageControl");
             var stage = new StageControl.StageControl { Dock = DockStyle.Fill };
             stage.TcpIplSelected = true;
             stage.IPAddress = args.Length > 0 ? args[0] : "127.0.0.1";

@@ -3,8 +3,6 @@ namespace StageControl.Tests
     using System;
     using System.Drawing;
     using System.Linq;
-    using System.Runtime.ExceptionServices;
-    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
     using Timer = System.Windows.Forms.Timer;
@@ -203,7 +201,7 @@ namespace StageControl.Tests
         [Fact]
         public void RecoverReturnsTheAxisToOriginWhateverTheAbsTextHolds()
         {
-            WithinSeconds(10, s =>
+            StandIn.WithinSeconds(10, s =>
             {
                 var axis = s.Control.AxisControls1[0];
                 s.Control.ABS_Exec(1, 4, 2000);
@@ -273,7 +271,7 @@ namespace StageControl.Tests
         [Fact]
         public void HomeClickedAgainOrBesideAnotherMoveLeavesTheControlUsable()
         {
-            WithinSeconds(20, s =>
+            StandIn.WithinSeconds(20, s =>
             {
                 var x = s.Control.AxisControls1[0];
                 var y = s.Control.AxisControls1[1];
@@ -327,38 +325,6 @@ namespace StageControl.Tests
             release.Start();
             s.Control.JogButtonMouseDown(button, Left);
             release.Dispose();
-        }
-
-        /// <summary>
-        /// Runs the body with a connected stand-in on a thread of its own, and fails instead of
-        /// hanging when the body has not ended in time.
-        /// </summary>
-        private static void WithinSeconds(int seconds, Action<StandIn> body)
-        {
-            StandIn s = null;
-            ExceptionDispatchInfo error = null;
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    using (s = new StandIn())
-                    {
-                        body(s);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    error = ExceptionDispatchInfo.Capture(ex);
-                }
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(seconds * 1000))
-            {
-                try { s?.Process.Kill(); } catch (InvalidOperationException) { }
-                Assert.Fail(string.Format("The control did not return within {0} s.", seconds));
-            }
-            error?.Throw();
         }
     }
 }

@@ -16,6 +16,10 @@ namespace StageControl.Tests
         private static T Field<T>(StageControl control, string name) =>
             (T)typeof(StageControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
 
+        /// <summary>A control of Mono's file dialog, to fill in and press as the user does.</summary>
+        private static T DialogField<T>(FileDialog dialog, string name) =>
+            (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+
         [Theory]
         [InlineData(".xml")]
         [InlineData(".cmxp")]
@@ -57,6 +61,67 @@ namespace StageControl.Tests
                     File.Delete(path);
                 }
             }
+        }
+
+        [Fact]
+        public void OpenSettingsWhileNotConnectedClosesTheDialogConnectsAndPolls()
+        {
+            StandIn.WithinSeconds(20, s =>
+            {
+                StageControl c = s.Control;
+                string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cmxp");
+                var host = new Form();
+                try
+                {
+                    c.SaveExecToCMXP(path);
+                    host.Controls.Add(c);
+                    host.Show();
+                    c.TcpIPPort = 1;
+                    c.Connect();
+                    Assert.False(c.Connected);
+
+                    // The user picks the file in the dialog; once the dialog is gone the axis
+                    // moves behind the control's back, and the status loop is stopped at the end.
+                    var dialog = Field<OpenFileDialog>(c, "openFileDialog1");
+                    bool dialogGone = false;
+                    int ticks = 0;
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        switch (++ticks)
+                        {
+                            case 1:
+                                DialogField<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                                DialogField<Button>(dialog, "openSaveButton").PerformClick();
+                                break;
+                            case 4:
+                                dialogGone = !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible);
+                                s.Query("APS1/4/1500/1");
+                                break;
+                            case 12:
+                                c.StopRequest = true;
+                                break;
+                        }
+                    };
+                    timer.Start();
+                    Field<ContextMenuStrip>(c, "contextMenuStrip2").Items.Cast<ToolStripItem>()
+                        .Single(i => i.Text == "Open settings...").PerformClick();
+                    while (!c.StopRequest)
+                    {
+                        Application.DoEvents();
+                    }
+                    timer.Dispose();
+
+                    Assert.True(dialogGone);
+                    Assert.True(c.Connected);
+                    Assert.Equal(1500, c.AxisControls1[0].MotorPulse);
+                }
+                finally
+                {
+                    host.Dispose();
+                    File.Delete(path);
+                }
+            });
         }
 
         [Fact]

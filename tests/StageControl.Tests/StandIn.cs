@@ -8,6 +8,10 @@ namespace StageControl.Tests
     using System.IO;
     using System.Net;
     using System.Net.Sockets;
+    using System.Runtime.ExceptionServices;
+    using System.Threading;
+    using Xunit;
+    using Timer = System.Windows.Forms.Timer;
 
     /// <summary>
     /// Starts the controller stand-in on a free loopback port and a StageControl connected to it
@@ -113,6 +117,37 @@ namespace StageControl.Tests
             return captions;
         }
 
+        /// <summary>
+        /// Runs the body with a connected stand-in on a thread of its own, and fails instead of
+        /// hanging when the body has not ended in time.
+        /// </summary>
+        public static void WithinSeconds(int seconds, Action<StandIn> body)
+        {
+            StandIn s = null;
+            ExceptionDispatchInfo error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    using (s = new StandIn())
+                    {
+                        body(s);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ExceptionDispatchInfo.Capture(ex);
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(seconds * 1000))
+            {
+                try { s?.Process.Kill(); } catch (InvalidOperationException) { }
+                Assert.Fail(string.Format("The control did not return within {0} s.", seconds));
+            }
+            error?.Throw();
+        }
         public void Dispose()
         {
             Control.StopRequest = true;
