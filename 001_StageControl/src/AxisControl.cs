@@ -848,16 +848,34 @@ namespace StageControl
           case "SC-400":
           case "SC-410":
           case "SC-800":
-            return this.Language.Equals("ja") ? sC_SysParam1.CwSoftLimit : sC_SysParam2.CwSoftLimit;
+            switch (this.Language)
+            {
+              case "ja":
+                return sC_SysParam1.CwSoftLimit;
+              default:
+                return sC_SysParam2.CwSoftLimit;
+            }
           case "CRUX":
           case "CRUX-A":
           case "CRUX-D":
-            return this.Language.Equals("ja") ? cru_SysParam1.CwSoftLimit : cru_SysParam2.CwSoftLimit;
+            switch (this.Language)
+            {
+              case "ja":
+                return cru_SysParam1.CwSoftLimit;
+              default:
+                return cru_SysParam2.CwSoftLimit;
+            }
           case "ARIES":
           case "TURUS":
           case "HTS-16C-4":
           default:
-            return this.Language.Equals("ja") ? ari_SysParam1.CwSoftLimit : ari_SysParam2.CwSoftLimit;
+            switch (this.Language)
+            {
+              case "ja":
+                return ari_SysParam1.CwSoftLimit;
+              default:
+                return ari_SysParam2.CwSoftLimit;
+            }
         }
       }
       set
@@ -870,18 +888,42 @@ namespace StageControl
           case "SC-400":
           case "SC-410":
           case "SC-800":
-            if (this.Language.Equals("ja")) sC_SysParam1.CwSoftLimit = value; else sC_SysParam2.CwSoftLimit = value;
+            switch (this.Language)
+            {
+              case "ja":
+                sC_SysParam1.CwSoftLimit = value;
+                break;
+              default:
+                sC_SysParam2.CwSoftLimit = value;
+                break;
+            }
             break;
           case "CRUX":
           case "CRUX-A":
           case "CRUX-D":
-            if (this.Language.Equals("ja")) cru_SysParam1.CwSoftLimit = value; else cru_SysParam2.CwSoftLimit = value;
+            switch (this.Language)
+            {
+              case "ja":
+                cru_SysParam1.CwSoftLimit = value;
+                break;
+              default:
+                cru_SysParam2.CwSoftLimit = value;
+                break;
+            }
             break;
           case "ARIES":
           case "TAURUS":
           case "HTS-16C-4":
           default:
-            if (this.Language.Equals("ja")) ari_SysParam1.CwSoftLimit = value; else ari_SysParam2.CwSoftLimit = value;
+            switch (this.Language)
+            {
+              case "ja":
+                ari_SysParam1.CwSoftLimit = value;
+                break;
+              default:
+                ari_SysParam2.CwSoftLimit = value;
+                break;
+            }
             break;
         }
       }
