@@ -125,8 +125,14 @@ namespace StageControl
       get
       {
         List<int> channels = new List<int>();
-        if (this.Channel1.Checked && this._CygnusChannels.Contains(1)) channels.Add(1);
-        if (this.Channel2.Checked && this._CygnusChannels.Contains(2)) channels.Add(2);
+        if (this.Channel1.Checked && this._CygnusChannels.Contains(1))
+        {
+          channels.Add(1);
+        }
+        if (this.Channel2.Checked && this._CygnusChannels.Contains(2))
+        {
+          channels.Add(2);
+        }
         return channels.ToArray();
       }
     }
@@ -191,7 +197,10 @@ namespace StageControl
       {
         // Item 0 of the slave list is "None", so item k is axis k - 1.
         int index = this.SlaveAxis.SelectedIndex - 1;
-        if (index < 0 || index.Equals(this.MainAxisIndex)) return -1;
+        if (index < 0 || index.Equals(this.MainAxisIndex))
+        {
+          return -1;
+        }
         return index;
       }
     }
@@ -203,8 +212,14 @@ namespace StageControl
     {
       get
       {
-        if (this.MainAxisIndex < 0) return new int[0];
-        if (this.SlaveAxisIndex < 0) return new int[] { this._AxisNumbers[this.MainAxisIndex] };
+        if (this.MainAxisIndex < 0)
+        {
+          return new int[0];
+        }
+        if (this.SlaveAxisIndex < 0)
+        {
+          return new int[] { this._AxisNumbers[this.MainAxisIndex] };
+        }
         return new int[] { this._AxisNumbers[this.MainAxisIndex], this._AxisNumbers[this.SlaveAxisIndex] };
       }
     }
