@@ -252,8 +252,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
   #region SeriesCollection
 
   /// <summary>
-  /// The series of a <see cref="Chart"/>, indexable by int; adding or removing one repaints the
-  /// chart.
+  /// The series of a <see cref="Chart"/>, indexable by int; adding one repaints the chart.
   /// </summary>
   public class SeriesCollection : Collection<Series>
   {
@@ -270,35 +269,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
       if (item == null) throw new ArgumentNullException(nameof(item));
       base.InsertItem(index, item);
       item.Chart = this._Chart;
-      this._Chart.Invalidate();
-    }
-
-    /// <inheritdoc/>
-    protected override void SetItem(int index, Series item)
-    {
-      if (item == null) throw new ArgumentNullException(nameof(item));
-      this[index].Chart = null;
-      base.SetItem(index, item);
-      item.Chart = this._Chart;
-      this._Chart.Invalidate();
-    }
-
-    /// <inheritdoc/>
-    protected override void RemoveItem(int index)
-    {
-      this[index].Chart = null;
-      base.RemoveItem(index);
-      this._Chart.Invalidate();
-    }
-
-    /// <inheritdoc/>
-    protected override void ClearItems()
-    {
-      foreach (Series series in this)
-      {
-        series.Chart = null;
-      }
-      base.ClearItems();
       this._Chart.Invalidate();
     }
   }
@@ -345,7 +315,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
   #region DataPointCollection
 
   /// <summary>
-  /// The points of a <see cref="Series"/>; every change repaints the chart holding the series.
+  /// The points of a <see cref="Series"/>; adding or clearing them repaints the chart holding the
+  /// series.
   /// </summary>
   public class DataPointCollection : Collection<DataPoint>
   {
@@ -371,21 +342,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
       if (item == null) throw new ArgumentNullException(nameof(item));
       base.InsertItem(index, item);
-      this.Repaint();
-    }
-
-    /// <inheritdoc/>
-    protected override void SetItem(int index, DataPoint item)
-    {
-      if (item == null) throw new ArgumentNullException(nameof(item));
-      base.SetItem(index, item);
-      this.Repaint();
-    }
-
-    /// <inheritdoc/>
-    protected override void RemoveItem(int index)
-    {
-      base.RemoveItem(index);
       this.Repaint();
     }
 
