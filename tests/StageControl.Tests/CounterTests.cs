@@ -14,11 +14,11 @@ namespace StageControl.Tests
     /// </summary>
     public class CounterTests
     {
-        /// <summary>Shows the counter panel for the control with main axis No.1, both channels, no slave axis.</summary>
+        /// <summary>Opens the counter panel with the CNT button and sets main axis No.1, both channels, no slave axis.</summary>
         private static CounterControl Panel(StandIn s, bool scan, int width, int interval, int dwell)
         {
+            s.Control.DigitalIO1.CYG.PerformClick();
             CounterControl panel = CounterControl.Instance;
-            panel.Show(null, s.Control);
             panel.ScanMode.Checked = scan;
             panel.MonitorMode.Checked = !scan;
             panel.MainAxis.SelectedIndex = 0;
