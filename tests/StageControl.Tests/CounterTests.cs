@@ -179,25 +179,32 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void FixedTimeCountsEndOnTheirTimerOrOnCedAndLatStoresTheCountSoFar()
+        public void CstClampsTheGateTimeAndEachCounterCommandReachesTheChannelsItNames()
         {
             using (var s = new StandIn())
             {
                 StageControl c = s.Control;
-                c.CST_Exec(2, 1, 10);
+                // The gate time (10 ms units) is clamped to 1..200: channel 2 counts for 10 ms,
+                // channel 1 for 2 s, and each stores its count at the gate's end (RCN's time field).
+                c.CST_Exec(2, 1, -5);
                 c.CST_Exec(1, 1, 500);
-                Assert.Equal("3", s.Query("RCS2")[1]);
-                c.MillisecTimer(200);
-                Assert.Equal(new[] { "0", "1" }, s.Query("RCS2").Skip(1).Take(2));
-                Assert.Equal("3", s.Query("RCS1")[1]);
-                c.CED_Exec();
-                Assert.Equal(new[] { "0", "1" }, s.Query("RCS1").Skip(1).Take(2));
+                c.MillisecTimer(100);
+                Assert.Equal("10", s.Query("RCN2/1/1")[2]);
+                var end = DateTime.Now.AddSeconds(4);
+                while (s.Query("RCS1")[1] != "0" && DateTime.Now < end)
+                {
+                    c.MillisecTimer(100);
+                }
+                Assert.Equal("2000", s.Query("RCN1/1/1")[2]);
 
+                // CED without a channel ends both; LAT and CBI reach only the channel named.
+                c.CST_Exec(new[] { 1, 2 }, 100);
+                c.CED_Exec();
+                Assert.Equal(new[] { "0", "0" }, new[] { s.Query("RCS1")[1], s.Query("RCS2")[1] });
                 c.LAT_Exec(1);
-                Assert.Equal("2", s.Query("RCS1")[2]);
+                Assert.Equal(new[] { "2", "1" }, new[] { s.Query("RCS1")[2], s.Query("RCS2")[2] });
                 c.CBI_Exec(1);
-                Assert.Equal(new[] { "0", "0" }, s.Query("RCS1").Skip(1).Take(2));
-                Assert.Equal("1", s.Query("RCS2")[2]);
+                Assert.Equal(new[] { "0", "1" }, new[] { s.Query("RCS1")[2], s.Query("RCS2")[2] });
             }
         }
 
