@@ -407,7 +407,7 @@ namespace StageControl
                 TempTextBuilder.Append(string.Format("{0},Ch.{1},Ch.{2}\r\n", AriesAxisNames[CygMainAxisIndex], CygnusChannels[0], CygnusChannels[1]));
                 index = 0;
                 // Row 0 of CountData supplies the main-axis offsets, and each is written added to
-                // the first GUI position. Later rows supply the counts and must be at least as
+                // the main axis's start. Later rows supply the counts and must be at least as
                 // long as row 0.
                 foreach (double Step in Data.CountData[0])
                 {
@@ -417,7 +417,7 @@ namespace StageControl
                         switch (Channel)
                         {
                             case 0:
-                                TempTextBuilder.Append((Data.MotrorPositionsOnGUI[0] + Step));
+                                TempTextBuilder.Append((Data.MotrorPositionsOnGUI[CygMainAxisIndex] + Step));
                                 break;
                             default:
                                 TempTextBuilder.Append(string.Format(",{0}", Data.CountData[Channel][index]));

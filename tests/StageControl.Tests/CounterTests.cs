@@ -110,15 +110,19 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void StepScanPlotsEachPointOnceAndItsLastDataFileHoldsTheWholeScan()
+        public void StepScanOfAxisTwoPlotsEachPointOnceAndItsLastDataFileHoldsTheWholeScan()
         {
             using (var s = new StandIn())
             {
                 string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(folder);
+                // Axis No.1 stands at 3000 while the scan runs over No.2 from 0.
+                s.Control.ABS_Exec(1, 4, 3000);
+                s.WaitIdle();
                 CounterControl panel = Panel(s, true, 300, 100, 50);
                 try
                 {
+                    panel.MainAxis.SelectedIndex = 1;
                     panel.StepScanMode.Checked = true;
                     panel.AutoSave.Checked = true;
                     panel.DataFolder.Text = folder;
@@ -129,12 +133,14 @@ namespace StageControl.Tests
                     Assert.Equal(new[] { 50.0, 150, 250 }, points.Select(p => p.XValue).ToArray());
                     Assert.Equal(StoredCounts(s, 1)[0], points[2].YValues[0]);
                     Assert.Equal(points.Sum(p => p.YValues[0]).ToString("N0"), panel.Count1.Text);
-                    Assert.Equal(300, s.Control.AxisControls1[0].MotorPulse);
+                    Assert.Equal(new[] { 3000, 300 }, new[] { s.Control.AxisControls1[0].MotorPulse, s.Control.AxisControls1[1].MotorPulse });
                     Assert.Equal("1", s.Query("RCS2")[2]);
-                    // Each step saves the scan so far in the next numbered file.
+                    // Each step saves the scan so far in the next numbered file, at No.2's positions.
                     string[] files = Directory.GetFiles(folder).OrderBy(f => f).ToArray();
                     Assert.Equal(3, files.Length);
-                    Assert.Equal(6 + 3, File.ReadAllLines(files[2]).Length);
+                    string[] lines = File.ReadAllLines(files[2]);
+                    Assert.Equal(6 + 3, lines.Length);
+                    Assert.Equal(new[] { "50", "150", "250" }, lines.Skip(6).Select(l => l.Split(',')[0]));
                 }
                 finally
                 {
