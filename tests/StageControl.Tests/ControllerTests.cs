@@ -175,40 +175,37 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void NetworkSettingsAreWrittenFromAxisZeroAndReadBackIntoTheConnection()
+        public void NetworkSettingsAreWrittenFromAxisZeroAndReadBack()
         {
             using (var s = new StandIn())
             {
-                s.Control.ControlAxesCount = 1;
-                // The new panel takes the connection's address and port into its parameters.
-                s.Control.IPAddress = "127.0.0.1";
-                s.Control.TcpIPPort = s.Port;
-                s.Control.Subnetmask = "255.255.0.0";
+                // Axis 0's parameters are written, not axis 1's. The connection keeps the stand-in's
+                // own address and port: RIP and RPT are read back into variables, not into it.
+                var zero = s.Control.AxisControls1[0].ari_SysParam2;
+                var one = s.Control.AxisControls1[1].ari_SysParam2;
+                zero.IPAddress = "127.0.0.2";
+                one.IPAddress = "127.0.0.3";
+                zero.Port = 5001;
+                one.Port = 5002;
+                s.Control.Subnetmask = "255.0.0.0";
+                zero.SubnetMask = "255.255.0.0";
+                s.Control.WIP_Exec();
+                s.Control.WPT_Exec();
+                s.Control.WSN_Exec();
+                Assert.Equal("127 0 0 2", string.Join(" ", s.Query("RIP")));
+                Assert.Equal("5001", s.Query("RPT")[0]);
+                Assert.Equal("255 255 0 0", string.Join(" ", s.Query("RSN")));
+
                 string address = "";
                 int port = 0;
                 s.Control.RIP_Exec(ref address);
                 s.Control.RPT_Exec(ref port);
-                Assert.Equal("127.0.0.1", address);
-                Assert.Equal(s.Port, port);
-
-                s.Control.WIP_Exec();
-                s.Control.WPT_Exec();
-                s.Control.WSN_Exec();
-                Assert.Equal("127 0 0 1", string.Join(" ", s.Query("RIP")));
-                Assert.Equal(s.Port.ToString(), s.Query("RPT")[0]);
-                Assert.Equal("255 255 0 0", string.Join(" ", s.Query("RSN")));
-
+                Assert.Equal("127.0.0.2", address);
+                Assert.Equal(5001, port);
                 s.Control.Subnetmask = "255.255.255.0";
-                s.Control.RIP_Exec();
-                s.Control.RPT_Exec();
                 s.Control.RSN_Exec();
-                Assert.Equal("127.0.0.1", s.Control.IPAddress);
-                Assert.Equal(s.Port, s.Control.TcpIPPort);
                 Assert.Equal("255.255.0.0", s.Control.Subnetmask);
-                Assert.Equal("255.255.0.0", s.Control.AxisControls1[0].ari_SysParam2.SubnetMask);
-                int pulse = -1;
-                s.Control.RDP_Exec(1, ref pulse);
-                Assert.Equal(0, pulse);
+                Assert.Equal("255.255.0.0", one.SubnetMask);
             }
         }
 
