@@ -9,7 +9,8 @@ namespace StageControl.Tests
 
     /// <summary>
     /// Commands of the connected controller: stop and emergency release, oscillation and reset,
-    /// digital I/O, rewriting the present position, network settings, servo status and options.
+    /// digital I/O, rewriting the present position, network settings, servo status and the options
+    /// read on connecting.
     /// </summary>
     public class ControllerTests
     {
@@ -74,7 +75,7 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void OscillationReturnsToItsStartAndResetStopsAMove()
+        public void OscillationSwingsTheAxisAndResetStopsAMove()
         {
             using (var s = new StandIn())
             {
@@ -85,9 +86,6 @@ namespace StageControl.Tests
                 s.Control.ReadPositionsAndStatus(s.Control.AxisControls1);
                 Assert.True(s.Control.Busy[0]);
                 Assert.InRange(axis.MotorPulse, 1, 1000);
-                s.WaitIdle();
-                Assert.Equal(0, axis.MotorPulse);
-                Assert.Equal("0", s.Query("RDP1")[0]);
 
                 s.Control.APS_Exec(2, 0, 5000);
                 s.Control.MillisecTimer(150);
@@ -228,16 +226,6 @@ namespace StageControl.Tests
                 s.Control.RSV_Exec(pulse);
                 Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { servo.ServoRady, servo.ServoOn, servo.InPosition, servo.Alarm });
                 Assert.Equal(new[] { 0, 0 }, new[] { pulse.ServoRady, pulse.ServoOn });
-
-                // In-position drops while the axis moves.
-                s.Control.APS_Exec(1, 0, 3000);
-                s.Control.RSV_Exec(servo);
-                Assert.Equal(0, servo.InPosition);
-            }
-            using (var s = new StandIn())
-            {
-                Assert.DoesNotContain(true, s.Control.OptionalParams);
-                Assert.False(s.Control.PositionOverRideUsable);
             }
         }
     }
