@@ -9,7 +9,8 @@ namespace StageControl.Tests
 
     /// <summary>
     /// The motion jobs: positions and status, absolute, relative, several-axis and interpolated
-    /// moves, origin return and jog, each checked in the control and in the stand-in.
+    /// moves, origin return (ARIES and SC) and jog, each checked in the control and in the
+    /// stand-in.
     /// </summary>
     public class MotionTests
     {
@@ -219,6 +220,13 @@ namespace StageControl.Tests
             {
                 s.Query("APS1/4/1500/1");
                 s.Control.MillisecTimer(500);
+                // A homing speed the controller refuses: PMS answers E and PMH is not sent.
+                string reply = null;
+                s.Control.ORG_Exec(1, 12, ref reply);
+                Assert.Equal("E\tPMS1\t102", reply);
+                s.WaitIdle();
+                Assert.Equal(1500, s.Control.AxisControls1[0].MotorPulse);
+
                 s.Control.ORG_Exec(1, 4);
                 s.WaitIdle();
                 Assert.Equal(0, s.Control.AxisControls1[0].MotorPulse);

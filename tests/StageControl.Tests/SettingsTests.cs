@@ -8,8 +8,8 @@ namespace StageControl.Tests
     using Xunit;
 
     /// <summary>
-    /// The settings file, saving positions on a CRUX, the SC origin return, communication logging
-    /// and the COM port / baud-rate menu.
+    /// The settings file, saving positions on a CRUX, communication logging and the COM port /
+    /// baud-rate menu.
     /// </summary>
     public class SettingsTests
     {
@@ -73,31 +73,6 @@ namespace StageControl.Tests
                 s.Control.SAV_Exec();
                 Assert.DoesNotContain("CRUX", s.Control.StatusText);
                 Assert.DoesNotContain("SAV", s.Control.ReceivedText);
-            }
-        }
-
-        [Fact]
-        public void ScOriginReturnSetsTheHomingSpeedThenHomes()
-        {
-            using (var s = new StandIn("SC-410"))
-            {
-                AxisControl axis = s.Control.AxisControls1[0];
-                s.Control.ABS_Exec(1, 4, 3000);
-                s.WaitIdle();
-                Assert.Equal(3000, axis.MotorPulse);
-
-                // A homing speed the controller refuses: PMS answers E and PMH is not sent.
-                string reply = null;
-                s.Control.ORG_Exec(1, 12, ref reply);
-                Assert.Equal("E\tPMS1\t102", reply);
-                s.WaitIdle();
-                Assert.Equal(3000, axis.MotorPulse);
-
-                s.Control.ORG_Exec(axis);
-
-                Assert.Equal(0, axis.MotorPulse);
-                Assert.Equal("0", s.Query("RDP1")[0]);
-                Assert.Equal("1", s.Query("STR1")[2]);
             }
         }
 
