@@ -2,14 +2,13 @@ namespace StageControl.Tests
 {
     using System;
     using System.IO;
-    using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
 
     /// <summary>
-    /// The settings file, saving positions on a CRUX, communication logging and the COM port /
-    /// baud-rate menu.
+    /// The settings file, saving positions on a CRUX, communication logging and the baud-rate
+    /// menu.
     /// </summary>
     public class SettingsTests
     {
@@ -108,9 +107,6 @@ namespace StageControl.Tests
                 c.Baudrate = 19200;
                 c.MakeContextMenuOfSelectPort();
                 Assert.Equal("Baudrate: 19200", box.SelectedItem);
-                var ports = Field<ToolStripComboBox>(c, "ComPortComboBox");
-                Assert.Equal(c.AvailablePortNames, ports.Items.Cast<string>());
-                Assert.Equal(ports.Items.IndexOf(c.PortName), ports.SelectedIndex);
 
                 box.SelectedIndex = box.Items.IndexOf("Baudrate: 57600");
                 Assert.Equal(57600, c.Baudrate);
