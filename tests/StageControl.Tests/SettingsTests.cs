@@ -1,14 +1,15 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Drawing;
     using System.IO;
     using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
 
     /// <summary>
-    /// The settings file, saving positions on a CRUX, communication logging and the baud-rate
-    /// menu.
+    /// The settings file, saving positions on a CRUX, communication logging, the baud-rate menu
+    /// and the TCP/IP menu.
     /// </summary>
     public class SettingsTests
     {
@@ -114,6 +115,40 @@ namespace StageControl.Tests
                 Assert.Equal(57600, c.Baudrate);
                 c.MakeContextMenuOfSelectPort();
                 Assert.Equal("Baudrate: 57600", box.SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void TcpIpMenuShowsTheConnectionInUseAndTheTypedPortTakesTheNextCommand()
+        {
+            using (var s = new StandIn())
+            using (var other = new StandIn(connect: false))
+            {
+                var strip = Field<StatusStrip>(s.Control, "statusStrip1");
+                ContextMenuStrip menu = strip.ContextMenuStrip;
+                Assert.Same(Field<ContextMenuStrip>(s.Control, "contextMenuStrip2"), menu);
+                var address = Field<ToolStripTextBox>(s.Control, "IpAddress");
+                var port = Field<ToolStripTextBox>(s.Control, "tcpIpPort");
+                try
+                {
+                    menu.Show(strip, Point.Empty);
+                    Assert.Equal("127.0.0.1", address.Text);
+                    Assert.Equal(s.Port.ToString(), port.Text);
+                    port.Text = other.Port.ToString();
+                    menu.Close();
+                }
+                finally
+                {
+                    // Mono's ContextMenuStrip(IContainer) does not join the container, so the control
+                    // does not dispose a shown menu, whose text boxes then fail when finalized.
+                    menu.Dispose();
+                }
+
+                Assert.Equal(other.Port, s.Control.TcpIPPort);
+                Assert.Equal("C\tWRP1", s.Control.WRP_Exec(1, 1234));
+                // The stand-ins serve one client at a time: s.Query first closes the control's link.
+                Assert.Equal("0", s.Query("RDP1")[0]);
+                Assert.Equal("1234", other.Query("RDP1")[0]);
             }
         }
     }
