@@ -1,6 +1,7 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Diagnostics;
     using System.Runtime.ExceptionServices;
     using System.Threading;
     using System.Windows.Forms;
@@ -9,8 +10,8 @@ namespace StageControl.Tests
 
     /// <summary>
     /// The motion jobs: positions and status, absolute, relative, several-axis and interpolated
-    /// moves, origin return (ARIES and SC) and jog, each checked in the control and in the
-    /// stand-in.
+    /// moves, the speed table chosen on a panel, origin return (ARIES and SC) and jog, each
+    /// checked in the control and in the stand-in.
     /// </summary>
     public class MotionTests
     {
@@ -107,6 +108,26 @@ namespace StageControl.Tests
                 Assert.Equal(1000, axis.MotorPulse);
                 Assert.True(axis.ABS.Enabled);
                 Assert.Equal("1000", s.Query("RDP1")[0]);
+            }
+        }
+
+        [Fact]
+        public void SpeedTableChosenOnThePanelIsReadAndTakesTheNextMove()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[0];
+                // Table 3 is rewritten behind the control's back to 300 pulses/s: 270 pulses take
+                // 0.9 s with it, 0.27 s at most with any other table.
+                s.Query("WTB1/3/100/300/30/40/3");
+                axis.SPEED.SelectedIndex = 3;
+                Assert.Equal(new[] { 100, 300 }, new[] { axis.StartSpeed, axis.TopSpeed });
+
+                axis.ABS_Position.Text = "270";
+                var watch = Stopwatch.StartNew();
+                Assert.Empty(StandIn.AnswerDialogs(() => axis.ABS.PerformClick()));
+                Assert.InRange(watch.ElapsedMilliseconds, 850, 5000);
+                Assert.Equal(270, axis.MotorPulse);
             }
         }
 
