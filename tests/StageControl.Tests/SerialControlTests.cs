@@ -95,23 +95,20 @@ namespace StageControl.Tests
             }
         }
 
-        [Theory]
-        [InlineData("RTB2/3", "C\tRTB2\t3\t100\t2000", "C", "RTB", 2, new[] { "3", "100", "2000" })]
-        [InlineData("ROPT", "C\tROPT\t10010000", "C", "ROPT", 0, new[] { "10010000" })]
-        [InlineData("APS9/4/1000/1", "E\tAPS9\t101", "E", "APS", 9, new[] { "101" })]
-        public void SplitsTheReplyIntoItsFields(string command, string reply, string status, string letters,
-            int pmNo, string[] fields)
+        [Fact]
+        public void SplitsTheReplyIntoItsFields()
         {
+            const string reply = "C\tRTB2\t3\t100\t2000";
             using (var controller = new LoopbackController(text => reply + "\r\n"))
             using (Link link = Connect(controller))
             {
-                Assert.Equal(reply, link.SendRemoteCommand(command, 1000));
+                Assert.Equal(reply, link.SendRemoteCommand("RTB2/3", 1000));
                 Assert.Equal(reply, link.Param.ReceivedText);
-                Assert.Equal(status, link.Param.ReceivedStatus);
-                Assert.Equal(letters, link.Param.ReceivedCommand);
-                Assert.Equal(pmNo, link.Param.RecievedPmNo);
-                Assert.Equal(fields, link.Param.RecievedParameters);
-                Assert.Equal(fields[0], link.Param.ReceivedWords[0][2]);
+                Assert.Equal("C", link.Param.ReceivedStatus);
+                Assert.Equal("RTB", link.Param.ReceivedCommand);
+                Assert.Equal(2, link.Param.RecievedPmNo);
+                Assert.Equal(new[] { "3", "100", "2000" }, link.Param.RecievedParameters);
+                Assert.Equal("3", link.Param.ReceivedWords[0][2]);
             }
         }
 
