@@ -1,13 +1,15 @@
 namespace StageControl.Tests
 {
+    using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
+    using System.Windows.Forms;
     using SystemParam;
     using Xunit;
 
     /// <summary>
     /// System parameters and speed tables of an axis: read from the controller into the property
-    /// form and written back.
+    /// form, edited in its grid and written back.
     /// </summary>
     public class ParameterTests
     {
@@ -27,15 +29,14 @@ namespace StageControl.Tests
                     Assert.Same(axis.ari_SysParam2, form.propertyGrid1.SelectedObject);
                     Assert.Equal(77, axis.ari_SysParam2.RetryCount);
 
-                    // SEND writes nothing until the form reports a change.
+                    // SEND writes nothing until the grid reports a change.
                     axis.ari_SysParam2.RetryCount = 55;
                     form.SEND.PerformClick();
                     Assert.Equal("77", s.Query("RSY2/43")[1]);
 
-                    form.PropertyChanged = true;
-                    form.TcpIpParamChanged = false;
+                    Edit(form, "RetryCount", "56");
                     form.SEND.PerformClick();
-                    Assert.Equal("55", s.Query("RSY2/43")[1]);
+                    Assert.Equal("56", s.Query("RSY2/43")[1]);
                     Assert.False(form.PropertyChanged);
                     Assert.EndsWith("The syatem parameters were updated.", s.Control.StatusText);
                 }
@@ -56,10 +57,8 @@ namespace StageControl.Tests
                 try
                 {
                     axis.SYS.PerformClick();
-                    axis.ari_SysParam2.RetryCount = 55;
-                    axis.ari_SysParam2.WaitTime = 66;
-                    form.PropertyChanged = true;
-                    form.TcpIpParamChanged = false;
+                    Edit(form, "RetryCount", "55");
+                    Edit(form, "WaitTime", "66");
                     s.Control.ErrorMsgFlag = true;
                     Assert.Equal(new[] { "ARIES" }, StandIn.AnswerDialogs(() => form.SEND.PerformClick()));
                     Assert.EndsWith("The syatem parameters were updated.SYS No.43 is not changed.", s.Control.StatusText);
@@ -139,6 +138,28 @@ namespace StageControl.Tests
                 Assert.Equal(new[] { "11", "0", "50", "1200", "0", "0", "3", "4" }, s.Query("RTB1/11"));
             }
         }
+
+        /// <summary>
+        /// Enters the text as the value of the named property in the form's grid, through the
+        /// grid's own value setter (Mono's GridEntry.SetValue, which the grid view calls to commit
+        /// a typed value), so the grid raises PropertyValueChanged.
+        /// </summary>
+        private static void Edit(PropertyForm form, string name, string text)
+        {
+            GridItem root = form.propertyGrid1.SelectedGridItem;
+            while (root.Parent != null)
+            {
+                root = root.Parent;
+            }
+            GridItem item = Rows(root).Single(i => i.PropertyDescriptor != null && i.PropertyDescriptor.Name == name);
+            object[] args = { text, null };
+            bool set = (bool)item.GetType().GetMethod("SetValue", new[] { typeof(object), typeof(string).MakeByRefType() })
+                .Invoke(item, args);
+            Assert.True(set, (string)args[1]);
+        }
+
+        private static IEnumerable<GridItem> Rows(GridItem item) =>
+            new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Rows));
 
         private static SerialControl.SerialControl Transport(StandIn s)
         {
