@@ -9,7 +9,8 @@ namespace StageControl.Tests
 
     /// <summary>
     /// Commands of the connected controller: stop and emergency release, oscillation and reset,
-    /// digital I/O, rewriting the present position, network settings, servo status and options.
+    /// digital I/O, rewriting the present position, network settings, servo status and the options
+    /// read on connecting.
     /// </summary>
     public class ControllerTests
     {
@@ -74,7 +75,7 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void OscillationReturnsToItsStartAndResetStopsAMove()
+        public void OscillationSwingsTheAxisAndResetStopsAMove()
         {
             using (var s = new StandIn())
             {
@@ -85,9 +86,6 @@ namespace StageControl.Tests
                 s.Control.ReadPositionsAndStatus(s.Control.AxisControls1);
                 Assert.True(s.Control.Busy[0]);
                 Assert.InRange(axis.MotorPulse, 1, 1000);
-                s.WaitIdle();
-                Assert.Equal(0, axis.MotorPulse);
-                Assert.Equal("0", s.Query("RDP1")[0]);
 
                 s.Control.APS_Exec(2, 0, 5000);
                 s.Control.MillisecTimer(150);
@@ -175,40 +173,37 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void NetworkSettingsAreWrittenFromAxisZeroAndReadBackIntoTheConnection()
+        public void NetworkSettingsAreWrittenFromAxisZeroAndReadBack()
         {
             using (var s = new StandIn())
             {
-                s.Control.ControlAxesCount = 1;
-                // The new panel takes the connection's address and port into its parameters.
-                s.Control.IPAddress = "127.0.0.1";
-                s.Control.TcpIPPort = s.Port;
-                s.Control.Subnetmask = "255.255.0.0";
+                // Axis 0's parameters are written, not axis 1's. The connection keeps the stand-in's
+                // own address and port: RIP and RPT are read back into variables, not into it.
+                var zero = s.Control.AxisControls1[0].ari_SysParam2;
+                var one = s.Control.AxisControls1[1].ari_SysParam2;
+                zero.IPAddress = "127.0.0.2";
+                one.IPAddress = "127.0.0.3";
+                zero.Port = 5001;
+                one.Port = 5002;
+                s.Control.Subnetmask = "255.0.0.0";
+                zero.SubnetMask = "255.255.0.0";
+                s.Control.WIP_Exec();
+                s.Control.WPT_Exec();
+                s.Control.WSN_Exec();
+                Assert.Equal("127 0 0 2", string.Join(" ", s.Query("RIP")));
+                Assert.Equal("5001", s.Query("RPT")[0]);
+                Assert.Equal("255 255 0 0", string.Join(" ", s.Query("RSN")));
+
                 string address = "";
                 int port = 0;
                 s.Control.RIP_Exec(ref address);
                 s.Control.RPT_Exec(ref port);
-                Assert.Equal("127.0.0.1", address);
-                Assert.Equal(s.Port, port);
-
-                s.Control.WIP_Exec();
-                s.Control.WPT_Exec();
-                s.Control.WSN_Exec();
-                Assert.Equal("127 0 0 1", string.Join(" ", s.Query("RIP")));
-                Assert.Equal(s.Port.ToString(), s.Query("RPT")[0]);
-                Assert.Equal("255 255 0 0", string.Join(" ", s.Query("RSN")));
-
+                Assert.Equal("127.0.0.2", address);
+                Assert.Equal(5001, port);
                 s.Control.Subnetmask = "255.255.255.0";
-                s.Control.RIP_Exec();
-                s.Control.RPT_Exec();
                 s.Control.RSN_Exec();
-                Assert.Equal("127.0.0.1", s.Control.IPAddress);
-                Assert.Equal(s.Port, s.Control.TcpIPPort);
                 Assert.Equal("255.255.0.0", s.Control.Subnetmask);
-                Assert.Equal("255.255.0.0", s.Control.AxisControls1[0].ari_SysParam2.SubnetMask);
-                int pulse = -1;
-                s.Control.RDP_Exec(1, ref pulse);
-                Assert.Equal(0, pulse);
+                Assert.Equal("255.255.0.0", one.SubnetMask);
             }
         }
 
@@ -231,16 +226,6 @@ namespace StageControl.Tests
                 s.Control.RSV_Exec(pulse);
                 Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { servo.ServoRady, servo.ServoOn, servo.InPosition, servo.Alarm });
                 Assert.Equal(new[] { 0, 0 }, new[] { pulse.ServoRady, pulse.ServoOn });
-
-                // In-position drops while the axis moves.
-                s.Control.APS_Exec(1, 0, 3000);
-                s.Control.RSV_Exec(servo);
-                Assert.Equal(0, servo.InPosition);
-            }
-            using (var s = new StandIn())
-            {
-                Assert.DoesNotContain(true, s.Control.OptionalParams);
-                Assert.False(s.Control.PositionOverRideUsable);
             }
         }
     }

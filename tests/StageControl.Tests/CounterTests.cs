@@ -14,11 +14,11 @@ namespace StageControl.Tests
     /// </summary>
     public class CounterTests
     {
-        /// <summary>Shows the counter panel for the control with main axis No.1, both channels, no slave axis.</summary>
+        /// <summary>Opens the counter panel with the CNT button and sets main axis No.1, both channels, no slave axis.</summary>
         private static CounterControl Panel(StandIn s, bool scan, int width, int interval, int dwell)
         {
+            s.Control.DigitalIO1.CYG.PerformClick();
             CounterControl panel = CounterControl.Instance;
-            panel.Show(null, s.Control);
             panel.ScanMode.Checked = scan;
             panel.MonitorMode.Checked = !scan;
             panel.MainAxis.SelectedIndex = 0;
@@ -110,15 +110,19 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void StepScanPlotsEachPointOnceAndItsLastDataFileHoldsTheWholeScan()
+        public void StepScanOfAxisTwoPlotsEachPointOnceAndItsLastDataFileHoldsTheWholeScan()
         {
             using (var s = new StandIn())
             {
                 string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(folder);
+                // Axis No.1 stands at 3000 while the scan runs over No.2 from 0.
+                s.Control.ABS_Exec(1, 4, 3000);
+                s.WaitIdle();
                 CounterControl panel = Panel(s, true, 300, 100, 50);
                 try
                 {
+                    panel.MainAxis.SelectedIndex = 1;
                     panel.StepScanMode.Checked = true;
                     panel.AutoSave.Checked = true;
                     panel.DataFolder.Text = folder;
@@ -129,12 +133,14 @@ namespace StageControl.Tests
                     Assert.Equal(new[] { 50.0, 150, 250 }, points.Select(p => p.XValue).ToArray());
                     Assert.Equal(StoredCounts(s, 1)[0], points[2].YValues[0]);
                     Assert.Equal(points.Sum(p => p.YValues[0]).ToString("N0"), panel.Count1.Text);
-                    Assert.Equal(300, s.Control.AxisControls1[0].MotorPulse);
+                    Assert.Equal(new[] { 3000, 300 }, new[] { s.Control.AxisControls1[0].MotorPulse, s.Control.AxisControls1[1].MotorPulse });
                     Assert.Equal("1", s.Query("RCS2")[2]);
-                    // Each step saves the scan so far in the next numbered file.
+                    // Each step saves the scan so far in the next numbered file, at No.2's positions.
                     string[] files = Directory.GetFiles(folder).OrderBy(f => f).ToArray();
                     Assert.Equal(3, files.Length);
-                    Assert.Equal(6 + 3, File.ReadAllLines(files[2]).Length);
+                    string[] lines = File.ReadAllLines(files[2]);
+                    Assert.Equal(6 + 3, lines.Length);
+                    Assert.Equal(new[] { "50", "150", "250" }, lines.Skip(6).Select(l => l.Split(',')[0]));
                 }
                 finally
                 {
@@ -179,25 +185,32 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void FixedTimeCountsEndOnTheirTimerOrOnCedAndLatStoresTheCountSoFar()
+        public void CstClampsTheGateTimeAndEachCounterCommandReachesTheChannelsItNames()
         {
             using (var s = new StandIn())
             {
                 StageControl c = s.Control;
-                c.CST_Exec(2, 1, 10);
+                // The gate time (10 ms units) is clamped to 1..200: channel 2 counts for 10 ms,
+                // channel 1 for 2 s, and each stores its count at the gate's end (RCN's time field).
+                c.CST_Exec(2, 1, -5);
                 c.CST_Exec(1, 1, 500);
-                Assert.Equal("3", s.Query("RCS2")[1]);
-                c.MillisecTimer(200);
-                Assert.Equal(new[] { "0", "1" }, s.Query("RCS2").Skip(1).Take(2));
-                Assert.Equal("3", s.Query("RCS1")[1]);
-                c.CED_Exec();
-                Assert.Equal(new[] { "0", "1" }, s.Query("RCS1").Skip(1).Take(2));
+                c.MillisecTimer(100);
+                Assert.Equal("10", s.Query("RCN2/1/1")[2]);
+                var end = DateTime.Now.AddSeconds(4);
+                while (s.Query("RCS1")[1] != "0" && DateTime.Now < end)
+                {
+                    c.MillisecTimer(100);
+                }
+                Assert.Equal("2000", s.Query("RCN1/1/1")[2]);
 
+                // CED without a channel ends both; LAT and CBI reach only the channel named.
+                c.CST_Exec(new[] { 1, 2 }, 100);
+                c.CED_Exec();
+                Assert.Equal(new[] { "0", "0" }, new[] { s.Query("RCS1")[1], s.Query("RCS2")[1] });
                 c.LAT_Exec(1);
-                Assert.Equal("2", s.Query("RCS1")[2]);
+                Assert.Equal(new[] { "2", "1" }, new[] { s.Query("RCS1")[2], s.Query("RCS2")[2] });
                 c.CBI_Exec(1);
-                Assert.Equal(new[] { "0", "0" }, s.Query("RCS1").Skip(1).Take(2));
-                Assert.Equal("1", s.Query("RCS2")[2]);
+                Assert.Equal(new[] { "0", "1" }, new[] { s.Query("RCS1")[2], s.Query("RCS2")[2] });
             }
         }
 

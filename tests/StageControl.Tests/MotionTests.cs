@@ -1,6 +1,7 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
@@ -9,7 +10,8 @@ namespace StageControl.Tests
 
     /// <summary>
     /// The motion jobs: positions and status, absolute, relative, several-axis and interpolated
-    /// moves, origin return and jog, each checked in the control and in the stand-in.
+    /// moves, the speed table chosen on a panel, origin return (ARIES and SC) and jog, each
+    /// checked in the control and in the stand-in.
     /// </summary>
     public class MotionTests
     {
@@ -106,6 +108,26 @@ namespace StageControl.Tests
                 Assert.Equal(1000, axis.MotorPulse);
                 Assert.True(axis.ABS.Enabled);
                 Assert.Equal("1000", s.Query("RDP1")[0]);
+            }
+        }
+
+        [Fact]
+        public void SpeedTableChosenOnThePanelIsReadAndTakesTheNextMove()
+        {
+            using (var s = new StandIn())
+            {
+                var axis = s.Control.AxisControls1[0];
+                // Table 3 is rewritten behind the control's back to 300 pulses/s: 270 pulses take
+                // 0.9 s with it, 0.27 s at most with any other table.
+                s.Query("WTB1/3/100/300/30/40/3");
+                axis.SPEED.SelectedIndex = 3;
+                Assert.Equal(new[] { 100, 300 }, new[] { axis.StartSpeed, axis.TopSpeed });
+
+                axis.ABS_Position.Text = "270";
+                var watch = Stopwatch.StartNew();
+                Assert.Empty(StandIn.AnswerDialogs(() => axis.ABS.PerformClick()));
+                Assert.InRange(watch.ElapsedMilliseconds, 850, 5000);
+                Assert.Equal(270, axis.MotorPulse);
             }
         }
 
@@ -219,6 +241,13 @@ namespace StageControl.Tests
             {
                 s.Query("APS1/4/1500/1");
                 s.Control.MillisecTimer(500);
+                // A homing speed the controller refuses: PMS answers E and PMH is not sent.
+                string reply = null;
+                s.Control.ORG_Exec(1, 12, ref reply);
+                Assert.Equal("E\tPMS1\t102", reply);
+                s.WaitIdle();
+                Assert.Equal(1500, s.Control.AxisControls1[0].MotorPulse);
+
                 s.Control.ORG_Exec(1, 4);
                 s.WaitIdle();
                 Assert.Equal(0, s.Control.AxisControls1[0].MotorPulse);

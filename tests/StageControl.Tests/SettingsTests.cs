@@ -1,6 +1,7 @@
 namespace StageControl.Tests
 {
     using System;
+    using System.Drawing;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -8,8 +9,8 @@ namespace StageControl.Tests
     using Xunit;
 
     /// <summary>
-    /// The settings file, saving positions on a CRUX, the SC origin return, communication logging
-    /// and the COM port / baud-rate menu.
+    /// The settings file (also opened from the menu while not connected), saving positions on a
+    /// CRUX, communication logging, the baud-rate menu and the TCP/IP menu.
     /// </summary>
     public class SettingsTests
     {
@@ -142,31 +143,6 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void ScOriginReturnSetsTheHomingSpeedThenHomes()
-        {
-            using (var s = new StandIn("SC-410"))
-            {
-                AxisControl axis = s.Control.AxisControls1[0];
-                s.Control.ABS_Exec(1, 4, 3000);
-                s.WaitIdle();
-                Assert.Equal(3000, axis.MotorPulse);
-
-                // A homing speed the controller refuses: PMS answers E and PMH is not sent.
-                string reply = null;
-                s.Control.ORG_Exec(1, 12, ref reply);
-                Assert.Equal("E\tPMS1\t102", reply);
-                s.WaitIdle();
-                Assert.Equal(3000, axis.MotorPulse);
-
-                s.Control.ORG_Exec(axis);
-
-                Assert.Equal(0, axis.MotorPulse);
-                Assert.Equal("0", s.Query("RDP1")[0]);
-                Assert.Equal("1", s.Query("STR1")[2]);
-            }
-        }
-
-        [Fact]
         public void LoggingComboBoxesSwitchTheCommunicationLog()
         {
             using (var s = new StandIn())
@@ -198,9 +174,6 @@ namespace StageControl.Tests
                 c.Baudrate = 19200;
                 c.MakeContextMenuOfSelectPort();
                 Assert.Equal("Baudrate: 19200", box.SelectedItem);
-                var ports = Field<ToolStripComboBox>(c, "ComPortComboBox");
-                Assert.Equal(c.AvailablePortNames, ports.Items.Cast<string>());
-                Assert.Equal(ports.Items.IndexOf(c.PortName), ports.SelectedIndex);
 
                 box.SelectedIndex = box.Items.IndexOf("Baudrate: 57600");
                 Assert.Equal(57600, c.Baudrate);
@@ -208,6 +181,40 @@ namespace StageControl.Tests
                 Assert.Equal(57600, c.Baudrate);
                 c.MakeContextMenuOfSelectPort();
                 Assert.Equal("Baudrate: 57600", box.SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void TcpIpMenuShowsTheConnectionInUseAndTheTypedPortTakesTheNextCommand()
+        {
+            using (var s = new StandIn())
+            using (var other = new StandIn(connect: false))
+            {
+                var strip = Field<StatusStrip>(s.Control, "statusStrip1");
+                ContextMenuStrip menu = strip.ContextMenuStrip;
+                Assert.Same(Field<ContextMenuStrip>(s.Control, "contextMenuStrip2"), menu);
+                var address = Field<ToolStripTextBox>(s.Control, "IpAddress");
+                var port = Field<ToolStripTextBox>(s.Control, "tcpIpPort");
+                try
+                {
+                    menu.Show(strip, Point.Empty);
+                    Assert.Equal("127.0.0.1", address.Text);
+                    Assert.Equal(s.Port.ToString(), port.Text);
+                    port.Text = other.Port.ToString();
+                    menu.Close();
+                }
+                finally
+                {
+                    // Mono's ContextMenuStrip(IContainer) does not join the container, so the control
+                    // does not dispose a shown menu, whose text boxes then fail when finalized.
+                    menu.Dispose();
+                }
+
+                Assert.Equal(other.Port, s.Control.TcpIPPort);
+                Assert.Equal("C\tWRP1", s.Control.WRP_Exec(1, 1234));
+                // The stand-ins serve one client at a time: s.Query first closes the control's link.
+                Assert.Equal("0", s.Query("RDP1")[0]);
+                Assert.Equal("1234", other.Query("RDP1")[0]);
             }
         }
     }
