@@ -208,22 +208,19 @@ namespace StageControl.Tests
         }
 
         [Fact]
-        public void ServoStatusIsReadForServoAxesAndOptionsOnConnecting()
+        public void ServoLampsAndOptionsAreReadOnConnecting()
         {
-            using (var s = new StandIn("ARIES", "--options 10010000"))
+            using (var s = new StandIn("ARIES", "--options 10010000", connect: false))
             {
+                // Axis 1 drives a servo (SYS 62 = 1), axis 2 a pulse motor.
+                s.Query("WSY1/62/1");
+                s.Control.Connect();
                 Assert.Equal(new[] { true, false, false, true, false, false, false, false }, s.Control.OptionalParams);
                 Assert.True(s.Control.PositionOverRideUsable);
 
                 AxisControl servo = s.Control.AxisControls1[0];
                 AxisControl pulse = s.Control.AxisControls1[1];
-                s.Control.WSY_Exec(1, 62, 1);
-                s.Control.PropertyGridInit(servo);
-                Assert.Equal(1, servo.ServoUsed);
-                Assert.Equal(0, pulse.ServoUsed);
-
-                s.Control.RSV_Exec(servo);
-                s.Control.RSV_Exec(pulse);
+                Assert.Equal(new[] { 1, 0 }, new[] { servo.ServoUsed, pulse.ServoUsed });
                 Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { servo.ServoRady, servo.ServoOn, servo.InPosition, servo.Alarm });
                 Assert.Equal(new[] { 0, 0 }, new[] { pulse.ServoRady, pulse.ServoOn });
             }

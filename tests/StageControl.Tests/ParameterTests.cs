@@ -81,6 +81,34 @@ namespace StageControl.Tests
         }
 
         [Fact]
+        public void SysButtonShowsTheControllersNetworkSettingsAndSendWritesThemBack()
+        {
+            using (var s = new StandIn())
+            using (var other = new StandIn(connect: false))
+            {
+                s.Query("WSN255/255/0/0");
+                AxisControl axis = s.Control.AxisControls1[0];
+                PropertyForm form = PropertyForm.Instance;
+                try
+                {
+                    axis.SYS.PerformClick();
+                    Assert.Equal("255.255.0.0", axis.ari_SysParam2.SubnetMask);
+
+                    // Only the port is changed, to one where another controller listens, since
+                    // the control follows the port it reads back.
+                    Edit(form, "Port", other.Port.ToString());
+                    Assert.Single(StandIn.AnswerDialogs(() => form.SEND.PerformClick()));
+                    Assert.Equal(new[] { "127 0 0 1", other.Port.ToString(), "255 255 0 0" },
+                        new[] { "RIP", "RPT", "RSN" }.Select(command => string.Join(" ", s.Query(command))));
+                }
+                finally
+                {
+                    form.Hide();
+                }
+            }
+        }
+
+        [Fact]
         public void RsyAndWsyTakeOnlyTheReplyForTheAskedAxisAndNumber()
         {
             using (var s = new StandIn())
