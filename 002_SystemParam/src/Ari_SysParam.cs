@@ -257,7 +257,7 @@ namespace SystemParam
             set
             {
                  // "-∞" and the empty string both reset to the no-limit value. Text that does not
-                 // parse as an Int32 is also treated as no limit.
+                 // parse as an Int32 keeps the current limit.
                  if (value.Equals("-∞") || value.Equals(""))
                  {
                      _CcwSoftLimit = -MaximumPulse / 2;
@@ -271,7 +271,7 @@ namespace SystemParam
                      }
                      catch (Exception)
                      {
-                         tempVal = -MaximumPulse / 2;
+                         tempVal = _CcwSoftLimit;
                      }
 
                      // A parsed value at or below -67108864 is stored as the no-limit value. A
@@ -335,7 +335,7 @@ namespace SystemParam
             set
             {
                 // "∞" and the empty string both reset to the no-limit value. Text that does not
-                // parse as an Int32 is also treated as no limit.
+                // parse as an Int32 keeps the current limit.
                 if (value.Equals("∞") || value.Equals(""))
                 {
                     _CwSoftLimit = MaximumPulse / 2 - 1;
@@ -349,14 +349,13 @@ namespace SystemParam
                     }
                     catch (Exception)
                     {
-                        tempVal = MaximumPulse / 2 - 1;
+                        tempVal = _CwSoftLimit;
                     }
 
-                    // A parsed value of MaximumPulse (134217728) or more is stored as the no-limit
-                    // value. A value below the current CCW limit is raised to CCW limit + 1.
-                    // Values from 67108863 up to 134217727 are stored as typed, and the getter
-                    // shows every value from 67108863 up as "∞".
-                    if (tempVal < MaximumPulse)
+                    // A parsed value at or above 67108863 is stored as the no-limit value, which
+                    // the getter shows as "∞". A value below the current CCW limit is raised to
+                    // CCW limit + 1.
+                    if (tempVal < MaximumPulse / 2 - 1)
                     {
                         if (tempVal < CcwLimitPulse)
                         {
@@ -461,8 +460,8 @@ namespace SystemParam
             }
             set
             {
-                // Only the upper bound is checked, so any negative offset is accepted.
-                if (Math.Abs(MaximumPulse) >= value)
+                // Offsets from -134217728 to 134217728 are accepted.
+                if (MaximumPulse >= Math.Abs(value))
                 {
                     _OrgOffset = value;
                 }
@@ -757,8 +756,8 @@ namespace SystemParam
             }
             set
             {
-                // Accepts 0 to 3, one more than the three modes listed in the description.
-                if (value >= 0 && value <= 3)
+                // Accepts the three modes listed in the description, 0 to 2.
+                if (value >= 0 && value <= 2)
                 {
                     _FeedBack = value;
                 }
@@ -890,14 +889,14 @@ namespace SystemParam
         }
 
         /// <summary>
-        /// Read-only, and true only when _ServoAlarmVarid is 0.
+        /// Read-only, and true only when _ServoAlarmVarid is 1 (valid).
         /// </summary>
         [Browsable(false)]
         public bool ServoAlarmUsed
         {
             get
             {
-                return _ServoAlarmVarid.Equals(0);
+                return _ServoAlarmVarid.Equals(1);
             }
         }
 

@@ -16,7 +16,7 @@ namespace SystemParam
 		/// 2^24 - 1. OrgOffset, PmPrescale and JogMovementAmount are range-checked against it.
 		/// </summary>
 		const int MaximumPulse = 16777215;
-		int _JogMovementAmount;
+		int _JogMovementAmount = 2000;
 
 		string _ControllerType = "CRUX";
 		double _Resolution = 1;
@@ -144,9 +144,8 @@ namespace SystemParam
 		public int OrgOffset
 		{
 			get { return _OrgOffset; }
-			// Only the upper bound is compared, so values above MaximumPulse are dropped and the
-			// old offset stays.
-			set { if (Math.Abs(MaximumPulse) >= value) { _OrgOffset = value; } }
+			// Offsets beyond ±MaximumPulse are dropped and the old offset stays.
+			set { if (MaximumPulse >= Math.Abs(value)) { _OrgOffset = value; } }
 		}
 
 		/// <summary>
@@ -159,8 +158,8 @@ namespace SystemParam
 		public int OrgType
 		{
 			get { return _OrgType; }
-			// Accepts 1 to 10. Anything else keeps the current method.
-			set { if (value > 0 && value <= 10) { _OrgType = value; } }
+			// Accepts 1 to 9. Anything else keeps the current method.
+			set { if (value > 0 && value <= 9) { _OrgType = value; } }
 		}
 
 		/// <summary>
@@ -263,8 +262,8 @@ namespace SystemParam
 					}
 					catch (Exception)
 					{
-						// Text that will not parse as an integer leaves the CCW side unbounded.
-						pulsenum = -8388607;
+						// Text that will not parse as an integer keeps the current CCW limit.
+						pulsenum = _CcwSoftLimit;
 					}
 					if (pulsenum <= -8388607)
 					{
@@ -330,8 +329,8 @@ namespace SystemParam
 					}
 					catch (Exception)
 					{
-						// Text that will not parse as an integer leaves the CW side unbounded.
-						pulsenum = 8388606;
+						// Text that will not parse as an integer keeps the current CW limit.
+						pulsenum = _CwSoftLimit;
 					}
 					if (pulsenum >= 8388606)
 					{

@@ -24,7 +24,7 @@ namespace SystemParam
 		#region メンバ変数
 
 		// SC内蔵プロパティー
-		private int _ConstantPulse;	// 低速領域のメータパルス数
+		private int _ConstantPulse = 5;	// 低速領域のメータパルス数
 
 		private double _Resolution = 1;	// モータドライバの分解能
 		private int _OrgOffset = 0;	// 原点オフセット値
@@ -156,9 +156,8 @@ namespace SystemParam
 			}
 			set
 			{
-				// Only values above MaximumPulse are rejected. Negative offsets of any size are
-				// stored.
-				if (!(Math.Abs(MaximumPulse) < value))
+				// Offsets beyond ±MaximumPulse are rejected.
+				if (!(MaximumPulse < Math.Abs(value)))
 				{
 					this._OrgOffset = value;
 				}
@@ -179,8 +178,8 @@ namespace SystemParam
 			}
 			set
 			{
-				// Accepts 1 to 18, and out-of-range input is silently ignored.
-				if (0 < value && value <= 18)
+				// Accepts 1 to 17, and out-of-range input is silently ignored.
+				if (0 < value && value <= 17)
 				{
 					this._OrgType = value;
 				}
@@ -388,9 +387,8 @@ namespace SystemParam
 					}
 					catch (Exception)
 					{
-						// Text that does not parse falls through as -8388607, so bad input resets
-						// the limit to unbounded instead of throwing.
-						i = -8388607;
+						// Text that does not parse keeps the current limit instead of throwing.
+						i = this._CcwSoftLimit;
 					}
 					if (i <= -8388607)
 					{
@@ -460,14 +458,11 @@ namespace SystemParam
 					}
 					catch (Exception)
 					{
-						// Text that does not parse becomes 8388607, which clears the CW limit to
-						// unbounded.
-						i = 8388607;
+						// Text that does not parse keeps the current limit.
+						i = this._CwSoftLimit;
 					}
-					// Only inputs at or above MaximumPulse collapse to 8388607. Values from
-					// 8388607 up to 16777214 are stored as typed, but the getter still shows them
-					// as ∞ because it tests against 8388607.
-					if (MaximumPulse <= i)
+					// Inputs at or above 8388607 collapse to 8388607, which the getter shows as ∞.
+					if (8388607 <= i)
 					{
 						this._CwSoftLimit = 8388607;
 					}

@@ -343,7 +343,7 @@ namespace SystemParam
 			set
 			{
 				// 設定値の絶対値を取得する...
-				if (Math.Abs(Ari_SysParamE.MaximumPulse) >= value)
+				if (Ari_SysParamE.MaximumPulse >= Math.Abs(value))
 				{
 					this._OrgOffset = value;
 				}
@@ -552,7 +552,7 @@ namespace SystemParam
 			get
 			{
 				// -67108864 is the "no limit" value on the CCW side. It shows as "-∞", and the
-				// same value is used as the default, the clamp and the fallback below.
+				// same value is used as the default and the clamp below.
 				if (this._CcwSoftLimit > -67108864)
 
 				{
@@ -576,13 +576,12 @@ namespace SystemParam
 
 					try
 					{
-						// Text that cannot be converted does not keep the old value. It falls back
-						// to -67108864, which clears the CCW limit.
+						// Text that cannot be converted keeps the old value.
 						val = System.Convert.ToInt32(value);
 					}
 					catch (Exception)
 					{
-						val = -67108864;
+						val = this._CcwSoftLimit;
 					}
 
 
@@ -645,7 +644,7 @@ namespace SystemParam
 			set
 			{
 				// "∞" or an empty string resets the CW limit to its no-limit value, 67108863. Text
-				// that cannot be converted below also clears the limit this way.
+				// that cannot be converted below keeps the old value.
 				if (value.Equals("∞") || value.Equals(""))
 				{
 					this._CwSoftLimit = 67108863;
@@ -660,7 +659,7 @@ namespace SystemParam
 					}
 					catch (Exception)
 					{
-						val = 67108863;
+						val = this._CwSoftLimit;
 					}
 
 					if (val >= 67108863)
@@ -944,8 +943,8 @@ namespace SystemParam
 			}
 			set
 			{
-				// 設定値のチェック（0〜3；0:しない 1:位置決め 2:常時）...
-				if (value >= 0 && value <= 3)
+				// 設定値のチェック（0〜2；0:しない 1:位置決め 2:常時）...
+				if (value >= 0 && value <= 2)
 				{
 					this._FeedBack = value;
 				}
@@ -1064,8 +1063,8 @@ namespace SystemParam
 		{
 			get
 			{
-				// Code 0 means the servo alarm is valid, so true here corresponds to 0, not 1.
-				if (this._ServoAlarmVarid.Equals(0))
+				// Code 1 means the servo alarm is valid.
+				if (this._ServoAlarmVarid.Equals(1))
 				{
 					return true;
 				}

@@ -15,7 +15,7 @@ namespace SystemParam
 		private const int MaximumPulse = 16777215;
 
         // ジョグボックスによる移動量
-        private int   _JogMovementAmount;
+        private int   _JogMovementAmount = 2000;
        
        #region field name
 
@@ -161,8 +161,8 @@ namespace SystemParam
         [DefaultValue(0)]
 		public int OrgOffset{
 			get{return _OrgOffset;}
-			// Only the upper bound is checked; any negative offset is accepted.
-			set{if(!(Math.Abs(MaximumPulse)<value))_OrgOffset = value;}
+			// Offsets beyond ±MaximumPulse are dropped and the old offset stays.
+			set{if(!(MaximumPulse<Math.Abs(value)))_OrgOffset = value;}
 		}
 
 		[Category("Origin Return")]
@@ -171,8 +171,8 @@ namespace SystemParam
 		public int OrgType{
 			get{return _OrgType;}
 			set{
-				// Accepts 1 to 10 inclusive, one more than the described 1-9.
-				if(value>0 && (!(value>10))){
+				// Accepts 1 to 9 inclusive, as described.
+				if(value>0 && (!(value>9))){
 					_OrgType = value;
 				}
 			}
@@ -211,8 +211,7 @@ namespace SystemParam
 		[DefaultValue(2000)]
 		public int JogMovementAmount{
 			get{return _JogMovementAmount;}
-			// Magnitude must be below 16777215; the field starts at 0 although the default
-			// attribute says 2000.
+			// Magnitude must be below 16777215.
 			set{if(Math.Abs(value)<MaximumPulse)_JogMovementAmount = value;}
 		}
 
@@ -244,9 +243,8 @@ namespace SystemParam
                         tempVal = Convert.ToInt32(value);
                     }
                     catch(Exception){
-                        // Text that does not parse as an int becomes the sentinel and so clears
-                        // the limit instead of keeping the previous value.
-                        tempVal = -MaximumPulse/2;
+                        // Text that does not parse as an int keeps the previous value.
+                        tempVal = _CcwSoftLimit;
                     }
 
                     // Any value at or below the sentinel -8388607 (MaximumPulse/2 with integer
@@ -297,9 +295,8 @@ namespace SystemParam
                         tempVal = Convert.ToInt32(value);
                     }
                     catch(Exception){
-                        // Text that does not parse as an int becomes the sentinel and so clears
-                        // the limit instead of keeping the previous value.
-                        tempVal = MaximumPulse/2-1;
+                        // Text that does not parse as an int keeps the previous value.
+                        tempVal = _CwSoftLimit;
                     }
 
                     // Any value at or above 8388606 (MaximumPulse/2-1) collapses to "no limit", so

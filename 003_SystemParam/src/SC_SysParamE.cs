@@ -15,7 +15,7 @@ namespace SystemParam
 		private const int MaximumPulse  = 16777215;		// 最大パルス値
 
 		// プロパティで共通に使用するメンバ変数等
-		private int			_ConstantPulse;
+		private int			_ConstantPulse = 5;
 		private double		_Resolution = 1;
 
 		#region 原点復帰関連
@@ -163,9 +163,8 @@ namespace SystemParam
 			get { return this._OrgOffset; }
 			set
 			{
-				// Only an upper bound is checked: any negative offset is accepted, and values
-				// above 16777215 are dropped silently.
-				if( Math.Abs(MaximumPulse) >= value ) _OrgOffset = value;
+				// Offsets beyond ±16777215 are dropped silently.
+				if( MaximumPulse >= Math.Abs(value) ) _OrgOffset = value;
 			}
 		}
 
@@ -177,8 +176,8 @@ namespace SystemParam
 			get { return this._OrgType; }
 			set
 			{
-				// Accepts 1 to 18, one more than the range in the description.
-				if( 0 < value && value <= 18) _OrgType = value;
+				// Accepts 1 to 17, the range in the description.
+				if( 0 < value && value <= 17) _OrgType = value;
 			}
 		}
 		#endregion
@@ -265,8 +264,7 @@ namespace SystemParam
 			get { return this._ConstantPulse; }
 			set
 			{
-				// The field has no initializer, so it reads 0 until a value from 1 to 16777215 is
-				// set, although the grid default is 5.
+				// A value from 1 to 16777215 is kept; the field starts at the grid default, 5.
 				if ( 0 < value && value <= Math.Abs(MaximumPulse)) _ConstantPulse = value;
 			}
 		}
@@ -305,10 +303,10 @@ namespace SystemParam
 				else
 				{
 					int temp;
-					// Text that Convert.ToInt32 cannot parse, including out-of-range numbers, is
-					// treated as no limit instead of being rejected.
+					// Text that Convert.ToInt32 cannot parse, including out-of-range numbers, keeps
+					// the current limit.
 					try {  temp = System.Convert.ToInt32(value); }
-					catch(Exception) { temp = -MaximumPulse/2; }
+					catch(Exception) { temp = _CcwSoftLimit; }
 
 					if ( temp <= -MaximumPulse/2 ) _CcwSoftLimit = -MaximumPulse/2;
 					else
@@ -361,12 +359,11 @@ namespace SystemParam
 					
 					int temp;
 					try { temp = System.Convert.ToInt32(value); }
-					catch(Exception) { temp = MaximumPulse/2; }
+					catch(Exception) { temp = _CwSoftLimit; }
 
-					// Only values at or above MaximumPulse fall back to the "∞" value of
-					// MaximumPulse/2 (8388607); values between the two are stored as typed, and
-					// the getter then still shows them as "∞".
-					if ( temp >= MaximumPulse ) _CwSoftLimit = MaximumPulse/2;
+					// Values at or above the "∞" value of MaximumPulse/2 (8388607) are stored as
+					// that value, as on the CCW side.
+					if ( temp >= MaximumPulse/2 ) _CwSoftLimit = MaximumPulse/2;
 					else
 					{
 						// A typed value below the current CCW limit is pulled to one pulse above

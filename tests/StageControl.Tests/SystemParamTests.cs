@@ -18,8 +18,9 @@ namespace StageControl.Tests
             Assert.Equal(-499, ja.CwLimitPulse);
             ja.CwSoftLimit = "∞";
             Assert.Equal("∞", ja.CwSoftLimit);
+            // Text that is no number keeps the limit set before.
             ja.CcwSoftLimit = "abc";
-            Assert.Equal("-∞", ja.CcwSoftLimit);
+            Assert.Equal("-500", ja.CcwSoftLimit);
 
             var en = new Ari_SysParamE();
             en.CwSoftLimit = "1000";
@@ -37,6 +38,9 @@ namespace StageControl.Tests
             cruE.CcwSoftLimit = "-1000";
             cruE.CwSoftLimit = "-600";
             Assert.Equal(-600, cruE.CwLimitPulse);
+            cruE.CcwSoftLimit = "-1OOO";
+            cruE.CwSoftLimit = "-6OO";
+            Assert.Equal(new[] { -1000, -600 }, new[] { cruE.CcwLimitPulse, cruE.CwLimitPulse });
         }
 
         [Fact]
