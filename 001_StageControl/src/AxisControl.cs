@@ -149,6 +149,11 @@ namespace StageControl
 
     private void PositionMouseWheel(object sender, MouseEventArgs e)
     {
+      // A box that holds no number (empty, or mistyped) is left as it is.
+      if (!double.TryParse(((TextBox)(sender)).Text, out _))
+      {
+        return;
+      }
       // The first three characters of the box name ("ABS_Position", "REL_Position") choose which
       // target the wheel changes.
       switch (((TextBox)(sender)).Name.Substring(0, 3))
@@ -2219,14 +2224,14 @@ namespace StageControl
       switch (((ContextMenuStrip)(sender)).SourceControl.Name)
       {
         case "ABS_Position":
-          // Writes the field directly, so the 0-to-1 and ±65535 rules of the MouseWheelPulse
-          // setter do not apply to a value entered here. Non-integer text throws FormatException.
-          this._MouseWheelPulse =
+          // Goes through the MouseWheelPulse setter, so its 0-to-1 and ±65535 rules apply to a
+          // value entered here. Non-integer text throws FormatException.
+          this.MouseWheelPulse =
           Convert.ToInt32(this.toolStripTextBox2.Text);
           break;
 
         case "REL_Position":
-          this._MouseWheelPulse =
+          this.MouseWheelPulse =
           Convert.ToInt32(this.toolStripTextBox2.Text);
           break;
       }
@@ -2257,6 +2262,8 @@ namespace StageControl
                 return sC_SysParam2.PmRotateChange;
             }
           case "CRUX":
+          case "CRUX-A":
+          case "CRUX-D":
             switch (Language)
             {
               case "ja":

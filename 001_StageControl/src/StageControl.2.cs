@@ -220,9 +220,9 @@ namespace StageControl
 					}
 					try
 					{
-						// Takes stopped axes out of the shared ArrayList. ArrayList is not
-						// thread-safe, so concurrent Remove calls can throw; the catch then
-						// removes every polled axis, busy or not.
+						// Takes stopped axes out of the shared ArrayList, a synchronized one, so
+						// the concurrent Remove calls are safe. Should the parallel run throw, the
+						// catch removes every polled axis, busy or not.
 						Parallel.ForEach(movingAxes, (Axis1) =>
 						{
 							if (Axis1.BusyStatus.Equals(0))
@@ -317,7 +317,7 @@ namespace StageControl
 					Application.DoEvents();
 					if (StopRequest == true)
 					{
-						return;
+						break;
 					}
 
 					// Polls only while no BusyLoop is running and nothing is queued as moving.

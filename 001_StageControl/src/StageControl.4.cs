@@ -324,9 +324,9 @@ namespace StageControl
         {
             try
             {
-                // Four slots are enough for SC and CRUX, and on ARIES, TAURUS and HTS the array is
-                // resized to 5, so the fifth value, AccDecPattern, is read safely.
-                int[] Those = new int[4];
+                // Five slots, so the fifth value, AccDecPattern, is there on ARIES, TAURUS and HTS
+                // even when the reply is refused and the array is not resized.
+                int[] Those = new int[5];
                 switch (ControllerType)
                 {
                     case "SC-020":
@@ -819,19 +819,18 @@ namespace StageControl
                             break;
                     }
 
-                    Parallel.Invoke(
-                        () => TcpIplSelected = Data1.TcpIpSelected,
-                        () => IpAddress.Text = Data1.IpAddress,
-                        () => TcpIPPort = Convert.ToInt32(Data1.IpPort),
-                        () => TcpIplSelected = Data1.TcpIpSelected,
-                        () => IPAddress = Data1.IpAddress,
-                        () => TcpIPPort = Convert.ToInt32(Data1.IpPort),
-                        () => serialControl1.PortName = Data1.PortName,
-                        () => serialControl1.Baudrate = Data1.Baudrate,
-                        () => SpsUsed = Data1.LinearInterpolation,
-                        () => TFR_OutPutTime = Data1.TriggerWidth,
-                        () => LoggingComToFile = Data1.LoggingComFlag
-                    );
+                    // Set in turn on this thread, which owns the status strip and its boxes.
+                    TcpIplSelected = Data1.TcpIpSelected;
+                    IpAddress.Text = Data1.IpAddress;
+                    TcpIPPort = Convert.ToInt32(Data1.IpPort);
+                    TcpIplSelected = Data1.TcpIpSelected;
+                    IPAddress = Data1.IpAddress;
+                    TcpIPPort = Convert.ToInt32(Data1.IpPort);
+                    serialControl1.PortName = Data1.PortName;
+                    serialControl1.Baudrate = Data1.Baudrate;
+                    SpsUsed = Data1.LinearInterpolation;
+                    TFR_OutPutTime = Data1.TriggerWidth;
+                    LoggingComToFile = Data1.LoggingComFlag;
 
                     // The connection is made with the loaded settings before the axis parameters
                     // are applied.
@@ -953,6 +952,7 @@ namespace StageControl
             }
             catch
             {
+                throw;
             }
         }
         protected internal void WOT_Exec(int[] output)

@@ -350,8 +350,6 @@ namespace StageControl
                         break;
                     }
                 }
-                FileStream FileStream = new FileStream(CounterControl.Instance.DataFileFullPath, FileMode.Create, FileAccess.ReadWrite);
-
                 TempTextBuilder.Clear();
                 int index = 1;
                 // Line one lists the axis names, separated by commas. If AxisNames is empty, no
@@ -429,8 +427,10 @@ namespace StageControl
                     index++;
                 }
 
-                // Encoding.UTF8 writes a byte order mark at the start of the file. Disposing the
-                // writer also closes FileStream.
+                // The file is created once the text is built, so a failure before leaves no file
+                // open. Encoding.UTF8 writes a byte order mark at the start of the file. Disposing
+                // the writer also closes FileStream.
+                FileStream FileStream = new FileStream(CounterControl.Instance.DataFileFullPath, FileMode.Create, FileAccess.ReadWrite);
                 using (StreamWriter writer = new StreamWriter(FileStream, Encoding.UTF8))
                 {
                     writer.Write(TempText);
@@ -1247,7 +1247,7 @@ namespace StageControl
 
 
         [DataContract]
-        public partial class AxisParams
+        public partial class AxisParams : IExtensibleDataObject
         {
             private ExtensionDataObject _ExtensionData;
             public System.Runtime.Serialization.ExtensionDataObject ExtensionData

@@ -117,9 +117,8 @@ namespace StageControl
         get { return _EmgStopOnDigtalInput; }
         set
         {
-          // Only inputs 0..8 can be set. The initial 9 lies outside this range, so once changed it
-          // can never be set back.
-          int[] A = { 0, 1, 2, 3, 4, 5, 6, 7, 8 };
+          // Inputs 0..8 can be set, and the initial 9 (none) can be set back.
+          int[] A = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
           if (A.Contains(value))
           {
@@ -150,7 +149,7 @@ namespace StageControl
     }
 
     [DataContract]
-    protected internal class ConfigData
+    protected internal class ConfigData : IExtensibleDataObject
     {
       public ExtensionDataObject ExtensionData
       {

@@ -33,7 +33,7 @@ namespace StageControl
         private double[] _ScanStartPosition = new double[0];
         private int[] _Counts = new int[0];
         private bool spsUsed = false;
-        private ArrayList _MovingAxisOnGUI = new ArrayList();
+        private ArrayList _MovingAxisOnGUI = ArrayList.Synchronized(new ArrayList());
         private StringBuilder TempTextBuilder = new StringBuilder();
         // The control whose UpdateSystemParameters the shared PropertyForm's SEND calls.
         private static StageControl SendOwner;

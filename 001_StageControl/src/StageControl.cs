@@ -59,15 +59,15 @@ namespace StageControl
                         }
                         else
                         {
-                            // The removals use the control index i, not the list position j, so
-                            // the arrays stay aligned only while the PM list follows control
-                            // order.
+                            // The removals use the entry's place in the kept list, so the arrays
+                            // stay aligned whatever the order of the PM list.
+                            var k = _PM_Numbers[1].IndexOf(_PM_Numbers[0][j]);
                             Parallel.Invoke
                                 (
-                                    () => _PM_Numbers[1].RemoveAt(i),
-                                    () => _Positionings.RemoveAt(i),
-                                    () => _Speeds.RemoveAt(i),
-                                    () => _MotorPulse.RemoveAt(i)
+                                    () => _PM_Numbers[1].RemoveAt(k),
+                                    () => _Positionings.RemoveAt(k),
+                                    () => _Speeds.RemoveAt(k),
+                                    () => _MotorPulse.RemoveAt(k)
                                 );
                         }
 
@@ -90,8 +90,9 @@ namespace StageControl
                 for (var i = 0; i < Index.Length; i++)
                 {
                     // The opposite positioning button is disabled while the axis moves, so an
-                    // absolute move cannot be mixed with a relative one on the same axis.
-                    switch (Positionings[i])
+                    // absolute move cannot be mixed with a relative one on the same axis. The
+                    // axis's own positioning is found by its PM number.
+                    switch (Positionings[Array.IndexOf(PM_Numbers, AxisControls1[Index[i]].PM_Number)])
                     {
                         case 0:
                             AxisControls1[Index[i]].REL.Enabled = false;
@@ -217,11 +218,11 @@ namespace StageControl
                     }
                 }
 
-                // Only the axes that were matched get their button color changed; Positionings is
-                // indexed with the same i as Index.
+                // Only the axes that were matched get their button color changed; each axis's
+                // positioning is found by its PM number.
                 Parallel.For(0, Index.Length, i =>
                 {
-                    switch (Positionings[i])
+                    switch (Positionings[Array.IndexOf(PM_Numbers, AxisControls1[Index[i]].PM_Number)])
                     {
                         case 0:
                             AxisControls1[Index[i]].ChangeButtonColor(AxisControls1[Index[i]].ABS, 1);
@@ -280,8 +281,8 @@ namespace StageControl
 
         /// <summary>
         /// Positions arrive in physical units and are turned into pulses by dividing by each axis's
-        /// resolution; the cast cuts the fraction toward zero, so 1.0 at a resolution of 0.3 gives
-        /// 3 pulses.
+        /// resolution and rounding to the nearest pulse, so 1.0 at a resolution of 0.3 gives 3
+        /// pulses and 0.3 at a resolution of 0.1 gives 3.
         /// </summary>
         protected internal void MPS_Exec(AxisControl[] MovingAxes, double[] MotorPositions, int Positioning)
         {
@@ -296,7 +297,7 @@ namespace StageControl
                 {
                     PM_Numbers[i] = MovingAxes[i].PM_Number;
                     positionings[i] = Positioning;
-                    motorPositions[i] = (int)(MotorPositions[i] / MovingAxes[i].Resolution);
+                    motorPositions[i] = Convert.ToInt32(MotorPositions[i] / MovingAxes[i].Resolution);
                     speeds[i] = MovingAxes[i].Speed;
                 }
 
@@ -378,10 +379,11 @@ namespace StageControl
                             }
                             else
                             {
+                                var k = _PM_Numbers[1].IndexOf(_PM_Numbers[0][j]);
                                 Parallel.Invoke
                                     (
-                                        () => _PM_Numbers[1].RemoveAt(i),
-                                        () => _MotorPulse.RemoveAt(i)
+                                        () => _PM_Numbers[1].RemoveAt(k),
+                                        () => _MotorPulse.RemoveAt(k)
                                     );
                             }
 
@@ -425,7 +427,7 @@ namespace StageControl
                         );
 
                     // With a single axis there is nothing to interpolate, so a plain APS or RPS
-                    // command is sent.
+                    // command is sent; with none (every cable disconnected) nothing is sent.
                     if (PM_Numbers.Length > 1)
                     {
                         // A relative target is turned into an absolute one by adding each axis's
@@ -509,7 +511,7 @@ namespace StageControl
                             }
                         }
                     }
-                    else
+                    else if (PM_Numbers.Length.Equals(1))
                     {
                         if (Positioning.Equals(0))
                         {
@@ -834,11 +836,8 @@ namespace StageControl
                     }
 
                     JogBtnStatus = true;
-                    Parallel.Invoke
-                        (
-                            () => ((Button)sender).MouseDown -= JogButtonMouseDown,
-                            () => ((Button)sender).MouseUp += JogButtonMouseUp
-                        );
+                    ((Button)sender).MouseDown -= JogButtonMouseDown;
+                    ((Button)sender).MouseUp += JogButtonMouseUp;
 
                     // A jog is refused while any axis is busy; finally still restores the handlers
                     // and the image.
@@ -852,9 +851,9 @@ namespace StageControl
                         var Index = 0;
                         var pulse = 0;
                         var Direc = 1;
-                        // The lambdas write the shared Index and Direc; exactly one control should
-                        // own the sender button, otherwise which write wins is not fixed.
-                        Parallel.ForEach(AxisControls1, AxisControl1 =>
+                        // The controls are visited in turn on this thread, which owns them; the
+                        // control that owns the sender button sets Index and Direc.
+                        Array.ForEach(AxisControls1, AxisControl1 =>
                         {
                             if (AxisControl1.Selected)
                             {
@@ -954,7 +953,7 @@ namespace StageControl
             {
                 // Runs even on early return, so the button is always re-armed and shows its idle
                 // image again.
-                Parallel.ForEach(AxisControls1, AxisControl1 => AxisControl1.Enabled = true);
+                Array.ForEach(AxisControls1, AxisControl1 => AxisControl1.Enabled = true);
                 if (e.Button.Equals(System.Windows.Forms.MouseButtons.Left))
                 {
                     ((Button)sender).MouseDown += JogButtonMouseDown;
@@ -1114,8 +1113,8 @@ namespace StageControl
                         break;
                 }
 
-                // Sized for four axes; a fifth selected axis would overflow this array.
-                var movingAxes = new AxisControl[4];
+                // Sized for every axis panel, then cut to the selected ones.
+                var movingAxes = new AxisControl[ControlAxesCount];
 
                 for (var i = 0; i < ControlAxesCount; i++)
                 {

@@ -1,6 +1,8 @@
 namespace StageControl.Tests
 {
     using System.Drawing;
+    using System.Reflection;
+    using System.Windows.Forms;
     using Xunit;
 
     /// <summary>
@@ -51,6 +53,20 @@ namespace StageControl.Tests
             axis.SetSelectedSpeedTableParam(new[] { 500, 1000, 16, 2 });
             Assert.Equal(120, axis.DeccPulse);
             Assert.Equal(axis.AccTime, axis.DecTime);
+        }
+
+        [Fact]
+        public void MouseWheelStepsThePositionBoxAndPassesOverABoxWithNoNumber()
+        {
+            var axis = new AxisControl();
+            var wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
+            axis.ABS_Position.Text = "100";
+            wheel.Invoke(axis.ABS_Position, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -240) });
+            Assert.Equal(80, axis.ABS_Pulse);
+
+            axis.REL_Position.Text = "";
+            wheel.Invoke(axis.REL_Position, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
+            Assert.Equal("", axis.REL_Position.Text);
         }
 
         [Fact]

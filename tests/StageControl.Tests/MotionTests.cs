@@ -47,6 +47,12 @@ namespace StageControl.Tests
         {
             using (var s = new StandIn())
             {
+                // A stop request ends the loop, and a later start polls again.
+                Later(300, () => s.Control.StopRequest = true);
+                s.Control.CheckStatusLoop();
+                Assert.False(s.Control.StatusLoopRunning);
+                s.Control.StopRequest = false;
+
                 var ticks = 0;
                 var timer = new Timer { Interval = 300 };
                 timer.Tick += (sender, e) =>
@@ -167,6 +173,34 @@ namespace StageControl.Tests
 
                 Assert.Equal(new[] { 0, 1500, 0, 2000 }, s.Control.AxisControls1.Select(a => a.MotorPulse));
                 Assert.Equal(new[] { "0", "1500", "0", "2000" }, new[] { 1, 2, 3, 4 }.Select(pm => s.Query("RDP" + pm)[0]));
+
+                // A PM list out of panel order, with No.1's motor cable disconnected (both limit
+                // inputs on): No.1 is left out, and No.2 and No.3 each take their own move.
+                var x = s.Control.AxisControls1[0];
+                var z = s.Control.AxisControls1[2];
+                x.SetStatus(new[] { 0, 0, 0, 1, 1 });
+                Assert.Empty(StandIn.AnswerDialogs(() =>
+                    s.Control.MPS_Exec(new[] { 3, 1, 2 }, new[] { 0, 0, 1 }, new[] { 4, 4, 4 }, new[] { 900, 700, 500 })));
+                Assert.Equal(new[] { false, true, true, false }, new[] { y.ABS.Enabled, y.REL.Enabled, z.ABS.Enabled, z.REL.Enabled });
+                s.WaitIdle();
+                Assert.Equal(new[] { "0", "2000", "900" }, new[] { 1, 2, 3 }.Select(pm => s.Query("RDP" + pm)[0]));
+            }
+
+            // Five panels on a five-axis controller, all selected.
+            using (var s = new StandIn(extra: "--axes 5", connect: false))
+            {
+                s.Control.ControlAxesCount = 5;
+                s.Control.Connect();
+                foreach (var a in s.Control.AxisControls1)
+                {
+                    a.ABS_Position.Text = "100";
+                    if (a.Index > 0)
+                    {
+                        a.SelectButton.PerformClick();
+                    }
+                }
+                Assert.Empty(StandIn.AnswerDialogs(() => s.Control.AxisControls1[0].ABS.PerformClick()));
+                Assert.Equal(new[] { "100", "100", "100", "100", "100" }, new[] { 1, 2, 3, 4, 5 }.Select(pm => s.Query("RDP" + pm)[0]));
             }
         }
 
@@ -294,6 +328,15 @@ namespace StageControl.Tests
                 Tap(s, axis.JogCwButton);
                 Assert.Equal(0, axis.MotorPulse);
                 Assert.Equal("0", s.Query("RDP1")[0]);
+            }
+
+            // A CRUX-A axis whose rotation is reversed steps the other way.
+            using (var s = new StandIn("CRUX-A"))
+            {
+                var axis = s.Control.AxisControls1[0];
+                axis.cru_SysParam2.PmRotateChange = 1;
+                Tap(s, axis.JogCwButton);
+                Assert.Equal("-1", s.Query("RDP1")[0]);
             }
         }
 
