@@ -232,6 +232,14 @@ namespace StageControl.Tests
                 Assert.Equal(new[] { 4000, 400 }, new[] { x.MotorPulse, y.MotorPulse });
                 Assert.Equal("4000", s.Query("RDP1")[0]);
                 Assert.Equal("400", s.Query("RDP2")[0]);
+
+                // No.1's motor cable disconnected: it is left out of a PM list out of panel order,
+                // and a move of No.1 alone sends nothing.
+                x.SetStatus(new[] { 0, 0, 0, 1, 1 });
+                s.Control.SPS_Exec(new[] { 3, 1, 2 }, new[] { 300, 100, 200 }, 0, 4);
+                s.Control.SPS_Exec(new[] { 1 }, new[] { 100 }, 0, 4);
+                s.WaitIdle();
+                Assert.Equal(new[] { "4000", "200", "300" }, new[] { 1, 2, 3 }.Select(pm => s.Query("RDP" + pm)[0]));
             }
         }
 
