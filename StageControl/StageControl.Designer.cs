@@ -4,7 +4,7 @@ namespace StageControl
     {
         #region コンポーネント デザイナーで生成されたコード
 
-        // The controls that InitializeComponent in StageControl.6.cs creates.
+        // The controls that InitializeComponent in StageControl.ScanAndTrigger.cs creates.
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
