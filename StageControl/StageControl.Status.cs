@@ -126,7 +126,7 @@ namespace StageControl
 			{
 				BusyLoopRunning = true;
 
-				bool ChangeFlag = false;
+				bool AxisRemoved = false;
 				DateTime StartTime = DateTime.Now;
 				AxisControl[] movingAxes = Array.ConvertAll(MovingAxisOnGUI.ToArray(), (x) => (AxisControl)x);
 				// Waits up to 3000 ms for the last axis in the moving list to report busy, so a
@@ -147,7 +147,7 @@ namespace StageControl
 					}
 				}
 
-				// Polls until no axis reports busy. A stop request sends STP_Exec(1) and leaves,
+				// Polls until no axis reports busy. A stop request sends STP_Exec(StopMode.Emergency) and leaves,
 				// and the finally block then clears the moving list.
 				while (true)
 				{
@@ -155,7 +155,7 @@ namespace StageControl
 
 					if (StopRequest == true)
 					{
-						STP_Exec(1);
+						STP_Exec(StopMode.Emergency);
 						break;
 					}
 
@@ -228,9 +228,9 @@ namespace StageControl
 							if (Axis1.BusyStatus.Equals(0))
 							{
 								MovingAxisOnGUI.Remove(Axis1);
-								if (ChangeFlag.Equals(false))
+								if (AxisRemoved.Equals(false))
 								{
-									ChangeFlag = true;
+									AxisRemoved = true;
 								}
 							}
 						});
@@ -240,27 +240,27 @@ namespace StageControl
 						foreach (AxisControl Axis1 in movingAxes)
 						{
 							MovingAxisOnGUI.Remove(Axis1);
-							if (ChangeFlag.Equals(false))
+							if (AxisRemoved.Equals(false))
 							{
-								ChangeFlag = true;
+								AxisRemoved = true;
 							}
 						}
 					}
 					// Rebuilds the snapshot of moving axes when at least one was removed or another
 					// was added (an origin return started meanwhile), so the next pass polls just
 					// the axes still running.
-					if (ChangeFlag == true || movingAxes.Length != MovingAxisOnGUI.Count)
+					if (AxisRemoved == true || movingAxes.Length != MovingAxisOnGUI.Count)
 					{
 						try
 						{
 							Parallel.Invoke(
 								() => { movingAxes = Array.ConvertAll(MovingAxisOnGUI.ToArray(), (x) => (AxisControl)x); },
-								() => { ChangeFlag = false; });
+								() => { AxisRemoved = false; });
 						}
 						catch
 						{
 							movingAxes = Array.ConvertAll(MovingAxisOnGUI.ToArray(), (x) => (AxisControl)x);
-							ChangeFlag = false;
+							AxisRemoved = false;
 						}
 					}
 					#endregion
@@ -309,7 +309,6 @@ namespace StageControl
 				StatusLoopRunning = true;
 
 				Application.DoEvents();
-				DateTime EndTime = DateTime.Now;
 
 				Application.DoEvents();
 				while (true)
@@ -435,7 +434,7 @@ namespace StageControl
 						// move.
 						if (AxisControls1[Index].BusyStatus > 0)
 						{
-							STP_Exec(AxisControls1[Index].PM_Number, 0);
+							STP_Exec(AxisControls1[Index].PM_Number, StopMode.SlowDown);
 							return;
 						}
 						AxisControls1[Index].ChangeButtonColor(AxisControls1[Index].ABS, 1);
@@ -473,7 +472,7 @@ namespace StageControl
 				{
 					if (Axis1.REL.Equals(sender))
 					{
-						REL_Exec(Axis1.PM_Number, Axis1.Speed, (int)Axis1.REL_Pulse);
+						REL_Exec(Axis1.PM_Number, Axis1.Speed, Axis1.REL_Pulse);
 					}
 				}
 				// Also moves every other selected axis by its own relative pulse count. Each
@@ -482,7 +481,7 @@ namespace StageControl
 				{
 					if ((AxisControls1[Index].Selected == true) && (AxisControls1[Index].ABS.Equals(sender) == false))
 					{
-						REL_Exec(AxisControls1[Index].PM_Number, AxisControls1[Index].Speed, (int)AxisControls1[Index].REL_Pulse);
+						REL_Exec(AxisControls1[Index].PM_Number, AxisControls1[Index].Speed, AxisControls1[Index].REL_Pulse);
 					}
 				}
 			}
@@ -507,7 +506,7 @@ namespace StageControl
 						// Pressing REL on a busy axis stops it rather than queueing another move.
 						if (AxisControls1[Index].BusyStatus > 0)
 						{
-							STP_Exec(AxisControls1[Index].PM_Number, 0);
+							STP_Exec(AxisControls1[Index].PM_Number, StopMode.SlowDown);
 							return;
 						}
 						AxisControls1[Index].ChangeButtonColor(AxisControls1[Index].REL, 1);
@@ -542,40 +541,40 @@ namespace StageControl
 			{
 				// A negative index stands for the button shared by all axes. A lime button means
 				// motion is active, so the click stops the axes instead of homing them.
-				int myIndex = BtnIndex((Button)sender);
+				int AxisIndex = BtnIndex((Button)sender);
 				if (((Button)sender).BackColor.Equals(Color.Lime))
 				{
-					if (myIndex < 0)
+					if (AxisIndex < 0)
 					{
 						foreach (AxisControl AxisControl1 in AxisControls1)
 						{
 							// Sends a single stop for all axes and returns on the first pass of
 							// the loop.
-							STP_Exec(0);
+							STP_Exec(StopMode.SlowDown);
 							return;
 						}
 					}
 					else
 					{
-						if (AxisControls1[myIndex].Recover.BackColor.Equals(Color.Lime))
+						if (AxisControls1[AxisIndex].Recover.BackColor.Equals(Color.Lime))
 						{
-							STP_Exec(AxisControls1[myIndex].PM_Number, 0);
+							STP_Exec(AxisControls1[AxisIndex].PM_Number, StopMode.SlowDown);
 							return;
 						}
 					}
 				}
-				if (myIndex < 0)
+				if (AxisIndex < 0)
 				{
-					for (myIndex = 0; myIndex < ControlAxesCount; myIndex++)
+					for (AxisIndex = 0; AxisIndex < ControlAxesCount; AxisIndex++)
 					{
-						ORG_Exec(AxisControls1[myIndex]);
+						ORG_Exec(AxisControls1[AxisIndex]);
 					}
 				}
 				else
 				{
-					if (myIndex < ControlAxesCount)
+					if (AxisIndex < ControlAxesCount)
 					{
-						ORG_Exec(AxisControls1[myIndex]);
+						ORG_Exec(AxisControls1[AxisIndex]);
 					}
 				}
 				// Waits here until the homing moves finish and the buttons are restored.
@@ -678,8 +677,6 @@ namespace StageControl
 				serialControl1.Param.SendingPmNo = PM_Number;
 				serialControl1.Param.SendingParameterAppend(SYS_Number);
 				serialControl1.SendRemoteCommand(3000);
-
-				int myIndex = PM_Number - 1;
 
 				if (IsReplyOK("RSY"))
 				{

@@ -62,11 +62,11 @@ namespace StageControl
 
             try
             {
-                int RET0 = 0;
+                int Value = 0;
                 // The read must come before the switch, because every branch below only copies
-                // RET0 into a field. RET0 starts at 0, so if the overload leaves it unchanged, 0
+                // Value into a field. Value starts at 0, so if the overload leaves it unchanged, 0
                 // is what gets stored.
-                RSY_Exec(AxisControl1.PM_Number, SYS_Number, ref RET0);
+                RSY_Exec(AxisControl1.PM_Number, SYS_Number, ref Value);
 
                 // The model name picks which parameter table is used. The same number means a
                 // different setting on different families. For example, 2 is TopSpeed on SC models
@@ -93,94 +93,94 @@ namespace StageControl
                                         // Only the speed values for SpeedNo0 are filled from
                                         // system parameters. Other entries in the speed table are
                                         // not touched by this method.
-                                        AxisControl1.sC_SysParam1.SpeedNo0.StartSpeed = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.StartSpeed = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.TopSpeed = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.TopSpeed = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.AccTime = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.AccTime = Value;
                                         break;
                                     case 4:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.DecTime = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.DecTime = Value;
                                         break;
                                     case 5:
-                                        AxisControl1.sC_SysParam1.OrgOffset = RET0;
+                                        AxisControl1.sC_SysParam1.OrgOffset = Value;
                                         break;
                                     case 6:
-                                        AxisControl1.sC_SysParam1.PmPrescale = RET0;
+                                        AxisControl1.sC_SysParam1.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.sC_SysParam1.BacklashPulse = RET0;
+                                        AxisControl1.sC_SysParam1.BacklashPulse = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.sC_SysParam1.BacklashType = RET0;
+                                        AxisControl1.sC_SysParam1.BacklashType = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.sC_SysParam1.OrgType = RET0;
+                                        AxisControl1.sC_SysParam1.OrgType = Value;
                                         break;
                                     // Numbers 10 to 14 and 30 are not listed, so they are ignored
                                     // for SC-020/200/400.
                                     case 15:
-                                        AxisControl1.sC_SysParam1.PmRotateChange = RET0;
+                                        AxisControl1.sC_SysParam1.PmRotateChange = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.sC_SysParam1.CwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam1.CwLimitLogic = Value;
                                         break;
                                     case 17:
-                                        AxisControl1.sC_SysParam1.CcwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam1.CcwLimitLogic = Value;
                                         break;
                                     case 18:
-                                        AxisControl1.sC_SysParam1.NOrgSignalLogic = RET0;
+                                        AxisControl1.sC_SysParam1.NOrgSignalLogic = Value;
                                         break;
                                     // Number 19 writes the same OrgType field as 9. Whichever of
                                     // the two is read last decides the stored value.
                                     case 19:
-                                        AxisControl1.sC_SysParam1.OrgType = RET0;
+                                        AxisControl1.sC_SysParam1.OrgType = Value;
                                         break;
                                     case 20:
-                                        AxisControl1.sC_SysParam1.LimitSwap = RET0;
+                                        AxisControl1.sC_SysParam1.LimitSwap = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.sC_SysParam1.Excitation = RET0;
+                                        AxisControl1.sC_SysParam1.Excitation = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.sC_SysParam1.AccCurve = RET0;
+                                        AxisControl1.sC_SysParam1.AccCurve = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.sC_SysParam1.ConstantPulse = RET0;
+                                        AxisControl1.sC_SysParam1.ConstantPulse = Value;
                                         break;
                                     case 24:
-                                        AxisControl1.sC_SysParam1.EncCalcDen = RET0;
+                                        AxisControl1.sC_SysParam1.EncCalcDen = Value;
                                         break;
                                     case 25:
-                                        AxisControl1.sC_SysParam1.EncCalcNum = RET0;
+                                        AxisControl1.sC_SysParam1.EncCalcNum = Value;
                                         break;
                                     case 26:
-                                        AxisControl1.sC_SysParam1.EncMultiplicity = RET0;
+                                        AxisControl1.sC_SysParam1.EncMultiplicity = Value;
                                         break;
                                     case 27:
-                                        AxisControl1.sC_SysParam1.EncPrescale = RET0;
+                                        AxisControl1.sC_SysParam1.EncPrescale = Value;
                                         break;
                                     // EncRoudOff is stored only for SC-020/200/400. The SC-210
                                     // family has no case for 28.
                                     case 28:
-                                        AxisControl1.sC_SysParam1.EncRoudOff = RET0;
+                                        AxisControl1.sC_SysParam1.EncRoudOff = Value;
                                         break;
                                     case 29:
-                                        AxisControl1.sC_SysParam1.FeedBack = RET0;
+                                        AxisControl1.sC_SysParam1.FeedBack = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.sC_SysParam1.RetryCount = RET0;
+                                        AxisControl1.sC_SysParam1.RetryCount = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.sC_SysParam1.WaitTime = RET0;
+                                        AxisControl1.sC_SysParam1.WaitTime = Value;
                                         break;
                                     case 33:
-                                        AxisControl1.sC_SysParam1.EncRotateChange = RET0;
+                                        AxisControl1.sC_SysParam1.EncRotateChange = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.sC_SysParam1.EncSyncWrite = RET0;
+                                        AxisControl1.sC_SysParam1.EncSyncWrite = Value;
                                         break;
                                     // Unlisted numbers leave the settings unchanged.
                                     default:
@@ -193,90 +193,90 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.StartSpeed = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.StartSpeed = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.TopSpeed = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.TopSpeed = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.AccTime = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.AccTime = Value;
                                         break;
                                     case 4:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.DecTime = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.DecTime = Value;
                                         break;
                                     case 5:
-                                        AxisControl1.sC_SysParam2.OrgOffset = RET0;
+                                        AxisControl1.sC_SysParam2.OrgOffset = Value;
                                         break;
                                     case 6:
-                                        AxisControl1.sC_SysParam2.PmPrescale = RET0;
+                                        AxisControl1.sC_SysParam2.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.sC_SysParam2.BacklashPulse = RET0;
+                                        AxisControl1.sC_SysParam2.BacklashPulse = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.sC_SysParam2.BacklashType = RET0;
+                                        AxisControl1.sC_SysParam2.BacklashType = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.sC_SysParam2.OrgType = RET0;
+                                        AxisControl1.sC_SysParam2.OrgType = Value;
                                         break;
                                     case 15:
-                                        AxisControl1.sC_SysParam2.PmRotateChange = RET0;
+                                        AxisControl1.sC_SysParam2.PmRotateChange = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.sC_SysParam2.CwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam2.CwLimitLogic = Value;
                                         break;
                                     case 17:
-                                        AxisControl1.sC_SysParam2.CcwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam2.CcwLimitLogic = Value;
                                         break;
                                     case 18:
-                                        AxisControl1.sC_SysParam2.NOrgSignalLogic = RET0;
+                                        AxisControl1.sC_SysParam2.NOrgSignalLogic = Value;
                                         break;
                                     // Like the "ja" branch, 19 overwrites the OrgType value set by
                                     // 9.
                                     case 19:
-                                        AxisControl1.sC_SysParam2.OrgType = RET0;
+                                        AxisControl1.sC_SysParam2.OrgType = Value;
                                         break;
                                     case 20:
-                                        AxisControl1.sC_SysParam2.LimitSwap = RET0;
+                                        AxisControl1.sC_SysParam2.LimitSwap = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.sC_SysParam2.Excitation = RET0;
+                                        AxisControl1.sC_SysParam2.Excitation = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.sC_SysParam2.AccCurve = RET0;
+                                        AxisControl1.sC_SysParam2.AccCurve = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.sC_SysParam2.ConstantPulse = RET0;
+                                        AxisControl1.sC_SysParam2.ConstantPulse = Value;
                                         break;
                                     case 24:
-                                        AxisControl1.sC_SysParam2.EncCalcDen = RET0;
+                                        AxisControl1.sC_SysParam2.EncCalcDen = Value;
                                         break;
                                     case 25:
-                                        AxisControl1.sC_SysParam2.EncCalcNum = RET0;
+                                        AxisControl1.sC_SysParam2.EncCalcNum = Value;
                                         break;
                                     case 26:
-                                        AxisControl1.sC_SysParam2.EncMultiplicity = RET0;
+                                        AxisControl1.sC_SysParam2.EncMultiplicity = Value;
                                         break;
                                     case 27:
-                                        AxisControl1.sC_SysParam2.EncPrescale = RET0;
+                                        AxisControl1.sC_SysParam2.EncPrescale = Value;
                                         break;
                                     case 28:
-                                        AxisControl1.sC_SysParam2.EncRoudOff = RET0;
+                                        AxisControl1.sC_SysParam2.EncRoudOff = Value;
                                         break;
                                     case 29:
-                                        AxisControl1.sC_SysParam2.FeedBack = RET0;
+                                        AxisControl1.sC_SysParam2.FeedBack = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.sC_SysParam2.RetryCount = RET0;
+                                        AxisControl1.sC_SysParam2.RetryCount = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.sC_SysParam2.WaitTime = RET0;
+                                        AxisControl1.sC_SysParam2.WaitTime = Value;
                                         break;
                                     case 33:
-                                        AxisControl1.sC_SysParam2.EncRotateChange = RET0;
+                                        AxisControl1.sC_SysParam2.EncRotateChange = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.sC_SysParam2.EncSyncWrite = RET0;
+                                        AxisControl1.sC_SysParam2.EncSyncWrite = Value;
                                         break;
                                     default:
                                         break;
@@ -298,97 +298,97 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.StartSpeed = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.StartSpeed = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.TopSpeed = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.TopSpeed = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.AccTime = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.AccTime = Value;
                                         break;
                                     case 4:
-                                        AxisControl1.sC_SysParam1.SpeedNo0.DecTime = RET0;
+                                        AxisControl1.sC_SysParam1.SpeedNo0.DecTime = Value;
                                         break;
                                     case 5:
-                                        AxisControl1.sC_SysParam1.OrgOffset = RET0;
+                                        AxisControl1.sC_SysParam1.OrgOffset = Value;
                                         break;
                                     case 6:
-                                        AxisControl1.sC_SysParam1.PmPrescale = RET0;
+                                        AxisControl1.sC_SysParam1.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.sC_SysParam1.BacklashPulse = RET0;
+                                        AxisControl1.sC_SysParam1.BacklashPulse = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.sC_SysParam1.BacklashType = RET0;
+                                        AxisControl1.sC_SysParam1.BacklashType = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.sC_SysParam1.OrgType = RET0;
+                                        AxisControl1.sC_SysParam1.OrgType = Value;
                                         break;
                                     case 15:
-                                        AxisControl1.sC_SysParam1.PmRotateChange = RET0;
+                                        AxisControl1.sC_SysParam1.PmRotateChange = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.sC_SysParam1.CwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam1.CwLimitLogic = Value;
                                         break;
                                     case 17:
-                                        AxisControl1.sC_SysParam1.CcwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam1.CcwLimitLogic = Value;
                                         break;
                                     case 18:
-                                        AxisControl1.sC_SysParam1.NOrgSignalLogic = RET0;
+                                        AxisControl1.sC_SysParam1.NOrgSignalLogic = Value;
                                         break;
                                     case 19:
-                                        AxisControl1.sC_SysParam1.OrgType = RET0;
+                                        AxisControl1.sC_SysParam1.OrgType = Value;
                                         break;
                                     case 20:
-                                        AxisControl1.sC_SysParam1.LimitSwap = RET0;
+                                        AxisControl1.sC_SysParam1.LimitSwap = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.sC_SysParam1.Excitation = RET0;
+                                        AxisControl1.sC_SysParam1.Excitation = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.sC_SysParam1.AccCurve = RET0;
+                                        AxisControl1.sC_SysParam1.AccCurve = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.sC_SysParam1.ConstantPulse = RET0;
+                                        AxisControl1.sC_SysParam1.ConstantPulse = Value;
                                         break;
                                     case 24:
-                                        AxisControl1.sC_SysParam1.EncCalcDen = RET0;
+                                        AxisControl1.sC_SysParam1.EncCalcDen = Value;
                                         break;
                                     case 25:
-                                        AxisControl1.sC_SysParam1.EncCalcNum = RET0;
+                                        AxisControl1.sC_SysParam1.EncCalcNum = Value;
                                         break;
                                     case 26:
-                                        AxisControl1.sC_SysParam1.EncMultiplicity = RET0;
+                                        AxisControl1.sC_SysParam1.EncMultiplicity = Value;
                                         break;
                                     case 27:
-                                        AxisControl1.sC_SysParam1.EncPrescale = RET0;
+                                        AxisControl1.sC_SysParam1.EncPrescale = Value;
                                         break;
                                     case 29:
-                                        AxisControl1.sC_SysParam1.FeedBack = RET0;
+                                        AxisControl1.sC_SysParam1.FeedBack = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.sC_SysParam1.RetryCount = RET0;
+                                        AxisControl1.sC_SysParam1.RetryCount = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.sC_SysParam1.WaitTime = RET0;
+                                        AxisControl1.sC_SysParam1.WaitTime = Value;
                                         break;
                                     case 33:
-                                        AxisControl1.sC_SysParam1.EncRotateChange = RET0;
+                                        AxisControl1.sC_SysParam1.EncRotateChange = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.sC_SysParam1.EncSyncWrite = RET0;
+                                        AxisControl1.sC_SysParam1.EncSyncWrite = Value;
                                         break;
                                     // Trigger parameters exist only in this family's SC table. On
                                     // SC-020/200/400 these numbers fall to default and are
                                     // ignored.
                                     case 48:
-                                        AxisControl1.sC_SysParam1.TrgSource = RET0;
+                                        AxisControl1.sC_SysParam1.TrgSource = Value;
                                         break;
                                     case 49:
-                                        AxisControl1.sC_SysParam1.TrgPitch = RET0;
+                                        AxisControl1.sC_SysParam1.TrgPitch = Value;
                                         break;
                                     case 50:
-                                        AxisControl1.sC_SysParam1.TrgEdge = RET0;
+                                        AxisControl1.sC_SysParam1.TrgEdge = Value;
                                         break;
                                     default:
                                         break;
@@ -399,96 +399,96 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.StartSpeed = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.StartSpeed = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.TopSpeed = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.TopSpeed = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.AccTime = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.AccTime = Value;
                                         break;
                                     case 4:
-                                        AxisControl1.sC_SysParam2.SpeedNo0.DecTime = RET0;
+                                        AxisControl1.sC_SysParam2.SpeedNo0.DecTime = Value;
                                         break;
                                     case 5:
-                                        AxisControl1.sC_SysParam2.OrgOffset = RET0;
+                                        AxisControl1.sC_SysParam2.OrgOffset = Value;
                                         break;
                                     case 6:
-                                        AxisControl1.sC_SysParam2.PmPrescale = RET0;
+                                        AxisControl1.sC_SysParam2.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.sC_SysParam2.BacklashPulse = RET0;
+                                        AxisControl1.sC_SysParam2.BacklashPulse = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.sC_SysParam2.BacklashType = RET0;
+                                        AxisControl1.sC_SysParam2.BacklashType = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.sC_SysParam2.OrgType = RET0;
+                                        AxisControl1.sC_SysParam2.OrgType = Value;
                                         break;
                                     case 15:
-                                        AxisControl1.sC_SysParam2.PmRotateChange = RET0;
+                                        AxisControl1.sC_SysParam2.PmRotateChange = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.sC_SysParam2.CwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam2.CwLimitLogic = Value;
                                         break;
                                     case 17:
-                                        AxisControl1.sC_SysParam2.CcwLimitLogic = RET0;
+                                        AxisControl1.sC_SysParam2.CcwLimitLogic = Value;
                                         break;
                                     case 18:
-                                        AxisControl1.sC_SysParam2.NOrgSignalLogic = RET0;
+                                        AxisControl1.sC_SysParam2.NOrgSignalLogic = Value;
                                         break;
                                     case 19:
-                                        AxisControl1.sC_SysParam2.OrgType = RET0;
+                                        AxisControl1.sC_SysParam2.OrgType = Value;
                                         break;
                                     case 20:
-                                        AxisControl1.sC_SysParam2.LimitSwap = RET0;
+                                        AxisControl1.sC_SysParam2.LimitSwap = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.sC_SysParam2.Excitation = RET0;
+                                        AxisControl1.sC_SysParam2.Excitation = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.sC_SysParam2.AccCurve = RET0;
+                                        AxisControl1.sC_SysParam2.AccCurve = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.sC_SysParam2.ConstantPulse = RET0;
+                                        AxisControl1.sC_SysParam2.ConstantPulse = Value;
                                         break;
                                     case 24:
-                                        AxisControl1.sC_SysParam2.EncCalcDen = RET0;
+                                        AxisControl1.sC_SysParam2.EncCalcDen = Value;
                                         break;
                                     case 25:
-                                        AxisControl1.sC_SysParam2.EncCalcNum = RET0;
+                                        AxisControl1.sC_SysParam2.EncCalcNum = Value;
                                         break;
                                     case 26:
-                                        AxisControl1.sC_SysParam2.EncMultiplicity = RET0;
+                                        AxisControl1.sC_SysParam2.EncMultiplicity = Value;
                                         break;
                                     case 27:
-                                        AxisControl1.sC_SysParam2.EncPrescale = RET0;
+                                        AxisControl1.sC_SysParam2.EncPrescale = Value;
                                         break;
                                     case 29:
-                                        AxisControl1.sC_SysParam2.FeedBack = RET0;
+                                        AxisControl1.sC_SysParam2.FeedBack = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.sC_SysParam2.RetryCount = RET0;
+                                        AxisControl1.sC_SysParam2.RetryCount = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.sC_SysParam2.WaitTime = RET0;
+                                        AxisControl1.sC_SysParam2.WaitTime = Value;
                                         break;
                                     case 33:
-                                        AxisControl1.sC_SysParam2.EncRotateChange = RET0;
+                                        AxisControl1.sC_SysParam2.EncRotateChange = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.sC_SysParam2.EncSyncWrite = RET0;
+                                        AxisControl1.sC_SysParam2.EncSyncWrite = Value;
                                         break;
                                     // Same trigger numbers as the "ja" branch above, written into
                                     // sC_SysParam2.
                                     case 48:
-                                        AxisControl1.sC_SysParam2.TrgSource = RET0;
+                                        AxisControl1.sC_SysParam2.TrgSource = Value;
                                         break;
                                     case 49:
-                                        AxisControl1.sC_SysParam2.TrgPitch = RET0;
+                                        AxisControl1.sC_SysParam2.TrgPitch = Value;
                                         break;
                                     case 50:
-                                        AxisControl1.sC_SysParam2.TrgEdge = RET0;
+                                        AxisControl1.sC_SysParam2.TrgEdge = Value;
                                         break;
                                     default:
                                         break;
@@ -507,10 +507,10 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.cru_SysParam1.OrgOffset = RET0;
+                                        AxisControl1.cru_SysParam1.OrgOffset = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.cru_SysParam1.OrgType = RET0;
+                                        AxisControl1.cru_SysParam1.OrgType = Value;
                                         break;
                                     // Numbers 3 to 5 are listed on purpose and store nothing. The
                                     // controller is still queried for them, but the value is
@@ -520,38 +520,38 @@ namespace StageControl
                                     case 5:
                                         break;
                                     case 6:
-                                        AxisControl1.cru_SysParam1.PmPrescale = RET0;
+                                        AxisControl1.cru_SysParam1.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.cru_SysParam1.PmRotateChange = RET0;
+                                        AxisControl1.cru_SysParam1.PmRotateChange = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.cru_SysParam1.LimitSwap = RET0;
+                                        AxisControl1.cru_SysParam1.LimitSwap = Value;
                                         break;
                                     // CRUX has a single LimitLogic field for number 21. It is not
                                     // split into CW and CCW the way the SC table splits 16 and 17.
                                     case 21:
-                                        AxisControl1.cru_SysParam1.LimitLogic = RET0;
+                                        AxisControl1.cru_SysParam1.LimitLogic = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.cru_SysParam1.NOrgSignalLogic = RET0;
+                                        AxisControl1.cru_SysParam1.NOrgSignalLogic = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.cru_SysParam1.OrgSignalLogic = RET0;
+                                        AxisControl1.cru_SysParam1.OrgSignalLogic = Value;
                                         break;
                                     // The CRUX table has gaps. Only 1 to 8, 21 to 23 and 61 to 68
                                     // are handled.
                                     case 61:
-                                        AxisControl1.cru_SysParam1.Excitation = RET0;
+                                        AxisControl1.cru_SysParam1.Excitation = Value;
                                         break;
                                     case 66:
-                                        AxisControl1.cru_SysParam1.MicroStepNumber = RET0;
+                                        AxisControl1.cru_SysParam1.MicroStepNumber = Value;
                                         break;
                                     case 67:
-                                        AxisControl1.cru_SysParam1.CurrentNo = RET0;
+                                        AxisControl1.cru_SysParam1.CurrentNo = Value;
                                         break;
                                     case 68:
-                                        AxisControl1.cru_SysParam1.JogMovementAmount = RET0;
+                                        AxisControl1.cru_SysParam1.JogMovementAmount = Value;
                                         break;
                                     default:
                                         break;
@@ -562,10 +562,10 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.cru_SysParam2.OrgOffset = RET0;
+                                        AxisControl1.cru_SysParam2.OrgOffset = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.cru_SysParam2.OrgType = RET0;
+                                        AxisControl1.cru_SysParam2.OrgType = Value;
                                         break;
                                     // Same as the "ja" branch: 3 to 5 are read but not stored.
                                     case 3:
@@ -573,34 +573,34 @@ namespace StageControl
                                     case 5:
                                         break;
                                     case 6:
-                                        AxisControl1.cru_SysParam2.PmPrescale = RET0;
+                                        AxisControl1.cru_SysParam2.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.cru_SysParam2.PmRotateChange = RET0;
+                                        AxisControl1.cru_SysParam2.PmRotateChange = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.cru_SysParam2.LimitSwap = RET0;
+                                        AxisControl1.cru_SysParam2.LimitSwap = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.cru_SysParam2.LimitLogic = RET0;
+                                        AxisControl1.cru_SysParam2.LimitLogic = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.cru_SysParam2.NOrgSignalLogic = RET0;
+                                        AxisControl1.cru_SysParam2.NOrgSignalLogic = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.cru_SysParam2.OrgSignalLogic = RET0;
+                                        AxisControl1.cru_SysParam2.OrgSignalLogic = Value;
                                         break;
                                     case 61:
-                                        AxisControl1.cru_SysParam2.Excitation = RET0;
+                                        AxisControl1.cru_SysParam2.Excitation = Value;
                                         break;
                                     case 66:
-                                        AxisControl1.cru_SysParam2.MicroStepNumber = RET0;
+                                        AxisControl1.cru_SysParam2.MicroStepNumber = Value;
                                         break;
                                     case 67:
-                                        AxisControl1.cru_SysParam2.CurrentNo = RET0;
+                                        AxisControl1.cru_SysParam2.CurrentNo = Value;
                                         break;
                                     case 68:
-                                        AxisControl1.cru_SysParam2.JogMovementAmount = RET0;
+                                        AxisControl1.cru_SysParam2.JogMovementAmount = Value;
                                         break;
                                     default:
                                         break;
@@ -619,128 +619,128 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.ari_SysParam1.OrgOffset = RET0;
+                                        AxisControl1.ari_SysParam1.OrgOffset = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.ari_SysParam1.OrgType = RET0;
+                                        AxisControl1.ari_SysParam1.OrgType = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.ari_SysParam1.OrgScanSpeed = RET0;
+                                        AxisControl1.ari_SysParam1.OrgScanSpeed = Value;
                                         break;
                                     // Numbers 4 and 5 are not listed for this family, so they fall
                                     // to default and are ignored.
                                     case 6:
-                                        AxisControl1.ari_SysParam1.PmPrescale = RET0;
+                                        AxisControl1.ari_SysParam1.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.ari_SysParam1.PmRotateChange = RET0;
+                                        AxisControl1.ari_SysParam1.PmRotateChange = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.ari_SysParam1.LimitSwap = RET0;
+                                        AxisControl1.ari_SysParam1.LimitSwap = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.ari_SysParam1.PmClock = RET0;
+                                        AxisControl1.ari_SysParam1.PmClock = Value;
                                         break;
                                     case 10:
-                                        AxisControl1.ari_SysParam1.PmLogic = RET0;
+                                        AxisControl1.ari_SysParam1.PmLogic = Value;
                                         break;
                                     case 11:
-                                        AxisControl1.ari_SysParam1.BacklashPulse = RET0;
+                                        AxisControl1.ari_SysParam1.BacklashPulse = Value;
                                         break;
                                     case 12:
-                                        AxisControl1.ari_SysParam1.BacklashType = RET0;
+                                        AxisControl1.ari_SysParam1.BacklashType = Value;
                                         break;
                                     case 13:
-                                        AxisControl1.ari_SysParam1.SoftLimitSetting = RET0;
+                                        AxisControl1.ari_SysParam1.SoftLimitSetting = Value;
                                         break;
                                     case 14:
-                                        AxisControl1.ari_SysParam1.CwLimitPulse = RET0;
+                                        AxisControl1.ari_SysParam1.CwLimitPulse = Value;
                                         break;
                                     case 15:
-                                        AxisControl1.ari_SysParam1.CcwLimitPulse = RET0;
+                                        AxisControl1.ari_SysParam1.CcwLimitPulse = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.ari_SysParam1.TopSpeedLimit = RET0;
+                                        AxisControl1.ari_SysParam1.TopSpeedLimit = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.ari_SysParam1.LimitLogic = RET0;
+                                        AxisControl1.ari_SysParam1.LimitLogic = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.ari_SysParam1.NOrgSignalLogic = RET0;
+                                        AxisControl1.ari_SysParam1.NOrgSignalLogic = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.ari_SysParam1.OrgSignalLogic = RET0;
+                                        AxisControl1.ari_SysParam1.OrgSignalLogic = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.ari_SysParam1.EncMultiplicity = RET0;
+                                        AxisControl1.ari_SysParam1.EncMultiplicity = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.ari_SysParam1.EncPrescale = RET0;
+                                        AxisControl1.ari_SysParam1.EncPrescale = Value;
                                         break;
                                     // The numerator number comes before the denominator number
                                     // here, while the SC table lists the denominator first (24)
                                     // and the numerator second (25).
                                     case 33:
-                                        AxisControl1.ari_SysParam1.EncCalcNum = RET0;
+                                        AxisControl1.ari_SysParam1.EncCalcNum = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.ari_SysParam1.EncCalcDen = RET0;
+                                        AxisControl1.ari_SysParam1.EncCalcDen = Value;
                                         break;
                                     case 35:
-                                        AxisControl1.ari_SysParam1.EncRotateChange = RET0;
+                                        AxisControl1.ari_SysParam1.EncRotateChange = Value;
                                         break;
                                     case 36:
-                                        AxisControl1.ari_SysParam1.EncZphaseLogic = RET0;
+                                        AxisControl1.ari_SysParam1.EncZphaseLogic = Value;
                                         break;
                                     case 37:
-                                        AxisControl1.ari_SysParam1.EncSyncWrite = RET0;
+                                        AxisControl1.ari_SysParam1.EncSyncWrite = Value;
                                         break;
                                     case 41:
-                                        AxisControl1.ari_SysParam1.FeedBack = RET0;
+                                        AxisControl1.ari_SysParam1.FeedBack = Value;
                                         break;
                                     case 42:
-                                        AxisControl1.ari_SysParam1.PermitRange = RET0;
+                                        AxisControl1.ari_SysParam1.PermitRange = Value;
                                         break;
                                     case 43:
-                                        AxisControl1.ari_SysParam1.RetryCount = RET0;
+                                        AxisControl1.ari_SysParam1.RetryCount = Value;
                                         break;
                                     case 44:
-                                        AxisControl1.ari_SysParam1.WaitTime = RET0;
+                                        AxisControl1.ari_SysParam1.WaitTime = Value;
                                         break;
                                     case 51:
-                                        AxisControl1.ari_SysParam1.TrgSource = RET0;
+                                        AxisControl1.ari_SysParam1.TrgSource = Value;
                                         break;
                                     case 52:
-                                        AxisControl1.ari_SysParam1.TrgEdge = RET0;
+                                        AxisControl1.ari_SysParam1.TrgEdge = Value;
                                         break;
                                     case 53:
-                                        AxisControl1.ari_SysParam1.TrgPitch = RET0;
+                                        AxisControl1.ari_SysParam1.TrgPitch = Value;
                                         break;
                                     case 54:
-                                        AxisControl1.ari_SysParam1.TrgEncPitch = RET0;
+                                        AxisControl1.ari_SysParam1.TrgEncPitch = Value;
                                         break;
                                     case 55:
-                                        AxisControl1.ari_SysParam1.TrgPulseWidth = RET0;
+                                        AxisControl1.ari_SysParam1.TrgPulseWidth = Value;
                                         break;
                                     case 56:
-                                        AxisControl1.ari_SysParam1.TrgLogic = RET0;
+                                        AxisControl1.ari_SysParam1.TrgLogic = Value;
                                         break;
                                     case 61:
-                                        AxisControl1.ari_SysParam1.Excitation = RET0;
+                                        AxisControl1.ari_SysParam1.Excitation = Value;
                                         break;
                                     case 62:
-                                        AxisControl1.ari_SysParam1.ServoUsed = RET0;
+                                        AxisControl1.ari_SysParam1.ServoUsed = Value;
                                         break;
                                     case 63:
-                                        AxisControl1.ari_SysParam1.ServoAlarmValid = RET0;
+                                        AxisControl1.ari_SysParam1.ServoAlarmValid = Value;
                                         break;
                                     case 65:
-                                        AxisControl1.ari_SysParam1.MictoStepMode = RET0;
+                                        AxisControl1.ari_SysParam1.MictoStepMode = Value;
                                         break;
                                     // Number 99 is the highest number handled in any table. It
                                     // maps to StopEmg.
                                     case 99:
-                                        AxisControl1.ari_SysParam1.StopEmg = RET0;
+                                        AxisControl1.ari_SysParam1.StopEmg = Value;
                                         break;
                                     default:
                                         break;
@@ -752,121 +752,121 @@ namespace StageControl
                                 switch (SYS_Number)
                                 {
                                     case 1:
-                                        AxisControl1.ari_SysParam2.OrgOffset = RET0;
+                                        AxisControl1.ari_SysParam2.OrgOffset = Value;
                                         break;
                                     case 2:
-                                        AxisControl1.ari_SysParam2.OrgType = RET0;
+                                        AxisControl1.ari_SysParam2.OrgType = Value;
                                         break;
                                     case 3:
-                                        AxisControl1.ari_SysParam2.OrgScanSpeed = RET0;
+                                        AxisControl1.ari_SysParam2.OrgScanSpeed = Value;
                                         break;
                                     case 6:
-                                        AxisControl1.ari_SysParam2.PmPrescale = RET0;
+                                        AxisControl1.ari_SysParam2.PmPrescale = Value;
                                         break;
                                     case 7:
-                                        AxisControl1.ari_SysParam2.PmRotateChange = RET0;
+                                        AxisControl1.ari_SysParam2.PmRotateChange = Value;
                                         break;
                                     case 8:
-                                        AxisControl1.ari_SysParam2.LimitSwap = RET0;
+                                        AxisControl1.ari_SysParam2.LimitSwap = Value;
                                         break;
                                     case 9:
-                                        AxisControl1.ari_SysParam2.PmClock = RET0;
+                                        AxisControl1.ari_SysParam2.PmClock = Value;
                                         break;
                                     case 10:
-                                        AxisControl1.ari_SysParam2.PmLogic = RET0;
+                                        AxisControl1.ari_SysParam2.PmLogic = Value;
                                         break;
                                     case 11:
-                                        AxisControl1.ari_SysParam2.BacklashPulse = RET0;
+                                        AxisControl1.ari_SysParam2.BacklashPulse = Value;
                                         break;
                                     case 12:
-                                        AxisControl1.ari_SysParam2.BacklashType = RET0;
+                                        AxisControl1.ari_SysParam2.BacklashType = Value;
                                         break;
                                     case 13:
-                                        AxisControl1.ari_SysParam2.SoftLimitSetting = RET0;
+                                        AxisControl1.ari_SysParam2.SoftLimitSetting = Value;
                                         break;
                                     case 14:
-                                        AxisControl1.ari_SysParam2.CwLimitPulse = RET0;
+                                        AxisControl1.ari_SysParam2.CwLimitPulse = Value;
                                         break;
                                     case 15:
-                                        AxisControl1.ari_SysParam2.CcwLimitPulse = RET0;
+                                        AxisControl1.ari_SysParam2.CcwLimitPulse = Value;
                                         break;
                                     case 16:
-                                        AxisControl1.ari_SysParam2.TopSpeedLimit = RET0;
+                                        AxisControl1.ari_SysParam2.TopSpeedLimit = Value;
                                         break;
                                     case 21:
-                                        AxisControl1.ari_SysParam2.LimitLogic = RET0;
+                                        AxisControl1.ari_SysParam2.LimitLogic = Value;
                                         break;
                                     case 22:
-                                        AxisControl1.ari_SysParam2.NOrgSignalLogic = RET0;
+                                        AxisControl1.ari_SysParam2.NOrgSignalLogic = Value;
                                         break;
                                     case 23:
-                                        AxisControl1.ari_SysParam2.OrgSignalLogic = RET0;
+                                        AxisControl1.ari_SysParam2.OrgSignalLogic = Value;
                                         break;
                                     case 31:
-                                        AxisControl1.ari_SysParam2.EncMultiplicity = RET0;
+                                        AxisControl1.ari_SysParam2.EncMultiplicity = Value;
                                         break;
                                     case 32:
-                                        AxisControl1.ari_SysParam2.EncPrescale = RET0;
+                                        AxisControl1.ari_SysParam2.EncPrescale = Value;
                                         break;
                                     case 33:
-                                        AxisControl1.ari_SysParam2.EncCalcNum = RET0;
+                                        AxisControl1.ari_SysParam2.EncCalcNum = Value;
                                         break;
                                     case 34:
-                                        AxisControl1.ari_SysParam2.EncCalcDen = RET0;
+                                        AxisControl1.ari_SysParam2.EncCalcDen = Value;
                                         break;
                                     case 35:
-                                        AxisControl1.ari_SysParam2.EncRotateChange = RET0;
+                                        AxisControl1.ari_SysParam2.EncRotateChange = Value;
                                         break;
                                     case 36:
-                                        AxisControl1.ari_SysParam2.EncZphaseLogic = RET0;
+                                        AxisControl1.ari_SysParam2.EncZphaseLogic = Value;
                                         break;
                                     case 37:
-                                        AxisControl1.ari_SysParam2.EncSyncWrite = RET0;
+                                        AxisControl1.ari_SysParam2.EncSyncWrite = Value;
                                         break;
                                     case 41:
-                                        AxisControl1.ari_SysParam2.FeedBack = RET0;
+                                        AxisControl1.ari_SysParam2.FeedBack = Value;
                                         break;
                                     case 42:
-                                        AxisControl1.ari_SysParam2.PermitRange = RET0;
+                                        AxisControl1.ari_SysParam2.PermitRange = Value;
                                         break;
                                     case 43:
-                                        AxisControl1.ari_SysParam2.RetryCount = RET0;
+                                        AxisControl1.ari_SysParam2.RetryCount = Value;
                                         break;
                                     case 44:
-                                        AxisControl1.ari_SysParam2.WaitTime = RET0;
+                                        AxisControl1.ari_SysParam2.WaitTime = Value;
                                         break;
                                     case 51:
-                                        AxisControl1.ari_SysParam2.TrgSource = RET0;
+                                        AxisControl1.ari_SysParam2.TrgSource = Value;
                                         break;
                                     case 52:
-                                        AxisControl1.ari_SysParam2.TrgEdge = RET0;
+                                        AxisControl1.ari_SysParam2.TrgEdge = Value;
                                         break;
                                     case 53:
-                                        AxisControl1.ari_SysParam2.TrgPitch = RET0;
+                                        AxisControl1.ari_SysParam2.TrgPitch = Value;
                                         break;
                                     case 54:
-                                        AxisControl1.ari_SysParam2.TrgEncPitch = RET0;
+                                        AxisControl1.ari_SysParam2.TrgEncPitch = Value;
                                         break;
                                     case 55:
-                                        AxisControl1.ari_SysParam2.TrgPulseWidth = RET0;
+                                        AxisControl1.ari_SysParam2.TrgPulseWidth = Value;
                                         break;
                                     case 56:
-                                        AxisControl1.ari_SysParam2.TrgLogic = RET0;
+                                        AxisControl1.ari_SysParam2.TrgLogic = Value;
                                         break;
                                     case 61:
-                                        AxisControl1.ari_SysParam2.Excitation = RET0;
+                                        AxisControl1.ari_SysParam2.Excitation = Value;
                                         break;
                                     case 62:
-                                        AxisControl1.ari_SysParam2.ServoUsed = RET0;
+                                        AxisControl1.ari_SysParam2.ServoUsed = Value;
                                         break;
                                     case 63:
-                                        AxisControl1.ari_SysParam2.ServoAlarmValid = RET0;
+                                        AxisControl1.ari_SysParam2.ServoAlarmValid = Value;
                                         break;
                                     case 65:
-                                        AxisControl1.ari_SysParam2.MictoStepMode = RET0;
+                                        AxisControl1.ari_SysParam2.MictoStepMode = Value;
                                         break;
                                     case 99:
-                                        AxisControl1.ari_SysParam2.StopEmg = RET0;
+                                        AxisControl1.ari_SysParam2.StopEmg = Value;
                                         break;
                                     default:
                                         break;

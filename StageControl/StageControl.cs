@@ -94,10 +94,10 @@ namespace StageControl
                     // axis's own positioning is found by its PM number.
                     switch (Positionings[Array.IndexOf(PM_Numbers, AxisControls1[Index[i]].PM_Number)])
                     {
-                        case 0:
+                        case PositioningMode.APS:
                             AxisControls1[Index[i]].REL.Enabled = false;
                             break;
-                        case 1:
+                        case PositioningMode.RPS:
                             AxisControls1[Index[i]].ABS.Enabled = false;
                             break;
                     }
@@ -136,53 +136,53 @@ namespace StageControl
                     {
                         // A fresh parameter object per axis receives that axis's soft limits, and
                         // CwLimitPulse and CcwLimitPulse are read back from it.
-                        var Temp = new Ari_SysParam();
+                        var SoftLimits = new Ari_SysParam();
 
                         Parallel.Invoke
                             (
-                                () => Temp.CwSoftLimit = AxesParams[PM_Numbers[i] - 1].CwLimit,
-                                () => Temp.CcwSoftLimit = AxesParams[PM_Numbers[i] - 1].CcwLimit
+                                () => SoftLimits.CwSoftLimit = AxesParams[PM_Numbers[i] - 1].CwLimit,
+                                () => SoftLimits.CcwSoftLimit = AxesParams[PM_Numbers[i] - 1].CcwLimit
                             );
 
                         // Absolute targets are clamped straight to the limits. For example, with
                         // limits -1000..5000, a target of 6000 becomes 5000.
                         switch (Positionings[i])
                         {
-                            case 0:
-                                if (MotorPulse[i] > Temp.CwLimitPulse)
+                            case PositioningMode.APS:
+                                if (MotorPulse[i] > SoftLimits.CwLimitPulse)
                                 {
-                                    MotorPulse[i] = Temp.CwLimitPulse;
+                                    MotorPulse[i] = SoftLimits.CwLimitPulse;
                                 }
-                                else if (MotorPulse[i] < Temp.CcwLimitPulse)
+                                else if (MotorPulse[i] < SoftLimits.CcwLimitPulse)
                                 {
-                                    MotorPulse[i] = Temp.CcwLimitPulse;
+                                    MotorPulse[i] = SoftLimits.CcwLimitPulse;
                                 }
 
                                 break;
-                            case 1:
-                                // For a relative move the current position F1 is added before the
-                                // limit test. For example, at F1 = 4000 with a CW limit of 5000, a
+                            case PositioningMode.RPS:
+                                // For a relative move the current position CurrentPulse is added before the
+                                // limit test. For example, at CurrentPulse = 4000 with a CW limit of 5000, a
                                 // request of +2000 is cut to +1000.
-                                var F1 = 0;
+                                var CurrentPulse = 0;
 
                                 for (var i1 = 0; i1 < _PmNo.Count; i1++)
                                 {
                                     if (PM_Numbers[i].Equals(_PmNo[i1]))
                                     {
-                                        F1 = AxisControls1[Index[i1]].MotorPulse;
+                                        CurrentPulse = AxisControls1[Index[i1]].MotorPulse;
                                         break;
                                     }
 
-                                    RDP_Exec(PM_Numbers[i], ref F1);
+                                    RDP_Exec(PM_Numbers[i], ref CurrentPulse);
                                 }
 
-                                if (F1 + MotorPulse[i] > Temp.CwLimitPulse)
+                                if (CurrentPulse + MotorPulse[i] > SoftLimits.CwLimitPulse)
                                 {
-                                    MotorPulse[i] = Temp.CwLimitPulse - F1;
+                                    MotorPulse[i] = SoftLimits.CwLimitPulse - CurrentPulse;
                                 }
-                                else if (F1 + MotorPulse[i] < Temp.CcwLimitPulse)
+                                else if (CurrentPulse + MotorPulse[i] < SoftLimits.CcwLimitPulse)
                                 {
-                                    MotorPulse[i] = Temp.CcwLimitPulse - F1;
+                                    MotorPulse[i] = SoftLimits.CcwLimitPulse - CurrentPulse;
                                 }
 
                                 break;
@@ -207,7 +207,7 @@ namespace StageControl
                 {
                     for (var i = 0; i < PM_Numbers.Length; i++)
                     {
-                        if (Positionings[i].Equals(0))
+                        if (Positionings[i].Equals(PositioningMode.APS))
                         {
                             APS_Exec(PM_Numbers[i], Speeds[i], MotorPulse[i]);
                         }
@@ -224,10 +224,10 @@ namespace StageControl
                 {
                     switch (Positionings[Array.IndexOf(PM_Numbers, AxisControls1[Index[i]].PM_Number)])
                     {
-                        case 0:
+                        case PositioningMode.APS:
                             AxisControls1[Index[i]].ChangeButtonColor(AxisControls1[Index[i]].ABS, 1);
                             break;
-                        case 1:
+                        case PositioningMode.RPS:
                             AxisControls1[Index[i]].ChangeButtonColor(AxisControls1[Index[i]].REL, 1);
                             break;
                     }
@@ -262,10 +262,10 @@ namespace StageControl
                     speeds[i] = MovingAxes[i].Speed;
                     switch (Positioning)
                     {
-                        case 0:
+                        case PositioningMode.APS:
                             motorPulse[i] = MovingAxes[i].ABS_Pulse;
                             break;
-                        case 1:
+                        case PositioningMode.RPS:
                             motorPulse[i] = MovingAxes[i].REL_Pulse;
                             break;
                     }
@@ -291,17 +291,17 @@ namespace StageControl
                 var PM_Numbers = new int[MovingAxes.Length];
                 var positionings = new int[MovingAxes.Length];
                 var speeds = new int[MovingAxes.Length];
-                var motorPositions = new int[MovingAxes.Length];
+                var motorPulse = new int[MovingAxes.Length];
 
                 for (var i = 0; i < PM_Numbers.Length; i++)
                 {
                     PM_Numbers[i] = MovingAxes[i].PM_Number;
                     positionings[i] = Positioning;
-                    motorPositions[i] = Convert.ToInt32(MotorPositions[i] / MovingAxes[i].Resolution);
+                    motorPulse[i] = Convert.ToInt32(MotorPositions[i] / MovingAxes[i].Resolution);
                     speeds[i] = MovingAxes[i].Speed;
                 }
 
-                MPS_Exec(PM_Numbers, positionings, speeds, motorPositions);
+                MPS_Exec(PM_Numbers, positionings, speeds, motorPulse);
             }
             catch
             {
@@ -403,10 +403,10 @@ namespace StageControl
                     {
                         switch (Positioning)
                         {
-                            case 0:
+                            case PositioningMode.APS:
                                 AxisControls1[Index[i]].REL.Enabled = false;
                                 break;
-                            case 1:
+                            case PositioningMode.RPS:
                                 AxisControls1[Index[i]].ABS.Enabled = false;
                                 break;
                         }
@@ -433,13 +433,13 @@ namespace StageControl
                         // A relative target is turned into an absolute one by adding each axis's
                         // current position read by RDP, so the limit check and the command both
                         // use absolute pulses.
-                        if (Positioning.Equals(1))
+                        if (Positioning.Equals(PositioningMode.RPS))
                         {
-                            var F1 = 0;
+                            var CurrentPulse = 0;
                             for (var i = 0; i < PM_Numbers.Length; i++)
                             {
-                                RDP_Exec(PM_Numbers[i], ref F1);
-                                MotorPulse[i] += F1;
+                                RDP_Exec(PM_Numbers[i], ref CurrentPulse);
+                                MotorPulse[i] += CurrentPulse;
                             }
                         }
 
@@ -513,7 +513,7 @@ namespace StageControl
                     }
                     else if (PM_Numbers.Length.Equals(1))
                     {
-                        if (Positioning.Equals(0))
+                        if (Positioning.Equals(PositioningMode.APS))
                         {
                             APS_Exec(PM_Numbers[0], Speed, MotorPulse[0]);
                         }
@@ -540,10 +540,10 @@ namespace StageControl
                 int[] motorPulse;
                 switch (Positioning)
                 {
-                    case 0:
+                    case PositioningMode.APS:
                         motorPulse = Array.ConvertAll(MovingAxes, Axis => Axis.ABS_Pulse);
                         break;
-                    case 1:
+                    case PositioningMode.RPS:
                         motorPulse = Array.ConvertAll(MovingAxes, Axis => Axis.REL_Pulse);
                         break;
                     default:
@@ -702,7 +702,6 @@ namespace StageControl
         {
             try
             {
-                var receivedText = "";
                 if (IsARIorTAUorHTS || IsSC)
                 {
                     if (AxesDormant[PM_Number - 1])
@@ -740,7 +739,7 @@ namespace StageControl
                     }
 
                     serialControl1.Param.SendingParameterAppend(1);
-                    receivedText = serialControl1.SendRemoteCommand(1000);
+                    serialControl1.SendRemoteCommand(1000);
                 }
             }
             catch
@@ -860,7 +859,6 @@ namespace StageControl
                                 AxisControl1.Selected = false;
                             }
 
-                            var Tag = ((Button)sender).Tag;
                             if (AxisControl1.JogCwButton.Equals(sender) || AxisControl1.JogCcwButton.Equals(sender))
                             {
                                 Index = AxisControl1.Index;
@@ -1019,9 +1017,9 @@ namespace StageControl
                     RSY_Exec(AxisControl1, 22);
                 }
 
-                var lengths = new int[0];
-                RTB_Exec(AxisControl1.PM_Number, AxisControl1.Speed, ref lengths);
-                AxisControl1.SetSelectedSpeedTableParam(lengths);
+                var speedTableParams = new int[0];
+                RTB_Exec(AxisControl1.PM_Number, AxisControl1.Speed, ref speedTableParams);
+                AxisControl1.SetSelectedSpeedTableParam(speedTableParams);
             }
             catch
             {
@@ -1104,12 +1102,11 @@ namespace StageControl
                     }
                 }
 
-                int positioning = 0;
-                var button1 = (Button)sender;
-                switch (button1.Text)
+                int positioning = PositioningMode.APS;
+                switch (((Button)sender).Text)
                 {
                     case "REL":
-                        positioning = 1;
+                        positioning = PositioningMode.RPS;
                         break;
                 }
 
@@ -1124,7 +1121,7 @@ namespace StageControl
                         // of starting a new move.
                         if (AxisControls1[i].BusyStatus.Equals(1))
                         {
-                            STP_Exec(AxisControls1[i], 0);
+                            STP_Exec(AxisControls1[i], StopMode.SlowDown);
                             return;
                         }
 
@@ -1152,10 +1149,10 @@ namespace StageControl
                     {
                         switch (positioning)
                         {
-                            case 0:
+                            case PositioningMode.APS:
                                 AxisControl1.ChangeButtonColor(AxisControl1.ABS);
                                 break;
-                            case 1:
+                            case PositioningMode.RPS:
                                 AxisControl1.ChangeButtonColor(AxisControl1.REL);
                                 break;
                         }
