@@ -528,12 +528,12 @@ namespace StageControl
             {
                 if (IsARIorTAUorHTS )
                 {
-                    string[] Add = Address.Split(new char[] { '.' });
+                    string[] Parts = Address.Split(new char[] { '.' });
                     // Sends only when the address splits into exactly four parts; the parts are
                     // not checked as numbers, and slashes replace the dots in the command.
-                    if (Add.Length.Equals(4))
+                    if (Parts.Length.Equals(4))
                     {
-                        serialControl1.Param.SendingText = String.Format("WIP{0}/{1}/{2}/{3}", Add[0], Add[1], Add[2], Add[3]);
+                        serialControl1.Param.SendingText = String.Format("WIP{0}/{1}/{2}/{3}", Parts[0], Parts[1], Parts[2], Parts[3]);
                         serialControl1.SendRemoteCommand(1000);
                     }
                 }
@@ -808,11 +808,11 @@ namespace StageControl
             {
                 // The current mask string must split into parts that each parse as a byte, or this
                 // throws before anything is sent.
-                byte[] address = Array.ConvertAll(SubnetMask.Split(new char[] { '.' }), value => Convert.ToByte(value));
-                RSN_Exec(ref address);
+                byte[] Mask = Array.ConvertAll(SubnetMask.Split(new char[] { '.' }), value => Convert.ToByte(value));
+                RSN_Exec(ref Mask);
                 // Expects at least four bytes; a shorter reply throws IndexOutOfRangeException
                 // here.
-                SubnetMask = String.Format("{0}.{1}.{2}.{3}", address[0], address[1], address[2], address[3]);
+                SubnetMask = String.Format("{0}.{1}.{2}.{3}", Mask[0], Mask[1], Mask[2], Mask[3]);
             }
             catch
             {
@@ -823,9 +823,9 @@ namespace StageControl
         {
             try
             {
-                string backup = Subnetmask;
-                RSN_Exec(ref backup);
-                Subnetmask = backup;
+                string Mask = Subnetmask;
+                RSN_Exec(ref Mask);
+                Subnetmask = Mask;
             }
             catch
             {
@@ -1202,7 +1202,7 @@ namespace StageControl
                 if (CygnusChannels.Contains(Ch) && (Latch > 0 && Latch <= 32767) && (AriesAxes.Contains(Axis) || Axis.Equals(0)))
                 {
                     // A reset of 0 is sent as 1.
-                    if (Reset.Equals(0)) Reset = 1;
+                    if (Reset.Equals(CygnusReset.CountContinue)) Reset = CygnusReset.CounterReset;
                     serialControl1.Param.SendingText = String.Format("LSP{0}/{1}/{2}/{3}", Ch, Latch, Axis, Reset);
                     serialControl1.SendRemoteCommand(1000);
                 }
@@ -1462,7 +1462,6 @@ namespace StageControl
         {
             try
             {
-                int MainAxis = CygMainAxisIndex;//主軸
                 CygnusData CntData = new CygnusData(this, data);
                 int i = 0;
                 foreach (int[] item1 in data)

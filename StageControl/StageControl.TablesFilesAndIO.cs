@@ -88,7 +88,7 @@ namespace StageControl
                     WTB_Exec(AxisControl1);
                     // The returned array holds the numbers of the system parameters that were not
                     // changed; it is listed in the status message below.
-                    int[] Those = WSY_Exec(AxisControl1);
+                    int[] RefusedSysNumbers = WSY_Exec(AxisControl1);
 
                     if (PropertyForm.Instance.TcpIpParamChanged)
                     {
@@ -143,15 +143,15 @@ namespace StageControl
                             break;
                     }
                     
-                    // Example for English with Those = {3, 7}: "...updated.SYS No.3,7 are not
+                    // Example for English with RefusedSysNumbers = {3, 7}: "...updated.SYS No.3,7 are not
                     // changed."
-                    if (Those.Length != 0)
+                    if (RefusedSysNumbers.Length != 0)
                     {
                         builder.Append("SYS No.");
-                        for (int i = 0; i < Those.Length; i++)
+                        for (int i = 0; i < RefusedSysNumbers.Length; i++)
                         {
-                            builder.Append(Those[i]);
-                            if (i < Those.Length - 1)
+                            builder.Append(RefusedSysNumbers[i]);
+                            if (i < RefusedSysNumbers.Length - 1)
                             {
                                 builder.Append(",");
                             }
@@ -162,7 +162,7 @@ namespace StageControl
                                 builder.Append("は変更されませんでした。");
                                 break;
                             default:
-                                if (Those.Length > 1)
+                                if (RefusedSysNumbers.Length > 1)
                                 {
                                     builder.Append(" are ");
                                 }
@@ -194,12 +194,12 @@ namespace StageControl
             {
                 if (PropertyForm.Instance.PropertyChanged)
                 {
-                    foreach (AxisControl i in AxisControls1)
+                    foreach (AxisControl Axis1 in AxisControls1)
                     {
                         // Only the first axis whose PM number matches the form is updated.
-                        if (i.PM_Number.Equals(PropertyForm.Instance.PM_Number))
+                        if (Axis1.PM_Number.Equals(PropertyForm.Instance.PM_Number))
                         {
-                            UpdateSystemParameters(i);
+                            UpdateSystemParameters(Axis1);
                             break;
                         }
                     }
@@ -311,8 +311,8 @@ namespace StageControl
             {
                 // An empty array is passed so that, on ARIES, TAURUS and HTS, the 5-value branch
                 // is taken; callers of this overload get only the raw reply text.
-                int[] Those = new int[] { };
-                RTB_Exec(PM_Number, SpeedNo, ref Those);
+                int[] SpeedValues = new int[] { };
+                RTB_Exec(PM_Number, SpeedNo, ref SpeedValues);
                 return ReceivedText;
             }
             catch
@@ -326,7 +326,7 @@ namespace StageControl
             {
                 // Five slots, so the fifth value, AccDecPattern, is there on ARIES, TAURUS and HTS
                 // even when the reply is refused and the array is not resized.
-                int[] Those = new int[5];
+                int[] SpeedValues = new int[5];
                 switch (ControllerType)
                 {
                     case "SC-020":
@@ -335,40 +335,40 @@ namespace StageControl
                     case "SC-400":
                     case "SC-410":
                     case "SC-800":
-                        RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref Those);
+                        RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref SpeedValues);
                         switch (Language)
                         {
                             case "ja":
-                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime = Those[3];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime = SpeedValues[3];
                                 break;
                             default:
-                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].DecTime = Those[3];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].DecTime = SpeedValues[3];
                                 break;
                         }
                         break;
                     case "CRUX":
                     case "CRUX-A":
                     case "CRUX-D":
-                        RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref Those);
+                        RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref SpeedValues);
                         switch (Language)
                         {
                             case "ja":
-                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccCurve = Those[3];
+                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccCurve = SpeedValues[3];
                                 break;
                             default:
-                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccCurve = Those[3];
+                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccCurve = SpeedValues[3];
                                 break;
                         }
                         break;
@@ -378,20 +378,20 @@ namespace StageControl
                         switch (Language)
                         {
                             case "ja":
-                                RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref Those);
-                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].DecTime = Those[3];
-                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccDecPattern = Those[4];
+                                RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref SpeedValues);
+                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].DecTime = SpeedValues[3];
+                                AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccDecPattern = SpeedValues[4];
                                 break;
                             default:
-                                RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref Those);
-                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].StartSpeed = Those[0];
-                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].TopSpeed = Those[1];
-                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccTime = Those[2];
-                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].DecTime = Those[3];
-                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccDecPattern = Those[4];
+                                RTB_Exec(AxisControl1.PM_Number, SpeedNo, ref SpeedValues);
+                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].StartSpeed = SpeedValues[0];
+                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].TopSpeed = SpeedValues[1];
+                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccTime = SpeedValues[2];
+                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].DecTime = SpeedValues[3];
+                                AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccDecPattern = SpeedValues[4];
                                 break;
                         }
                         break;
@@ -406,7 +406,7 @@ namespace StageControl
         {
             try
             {
-                int[] IntegerArray = new int[] { };
+                int[] SpeedNumbers = new int[] { };
 
                 switch (ControllerType)
                 {
@@ -418,12 +418,12 @@ namespace StageControl
                     case "SC-800":
                         // SC speed tables are numbered 1 to 11, while CRUX, ARIES, TAURUS and HTS
                         // count from 0.
-                        IntegerArray = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                        SpeedNumbers = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                         break;
                     case "CRUX":
                     case "CRUX-A":
                     case "CRUX-D":
-                        IntegerArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                        SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                         break;
                     case "ARIES":
                     case "TAURUS":
@@ -433,18 +433,18 @@ namespace StageControl
                         switch (VersionText)
                         {
                             case "0.0.1":
-                                IntegerArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                                SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                                 break;
                             default:
-                                IntegerArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                                SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                                 break;
                         }
                         break;
                 }
 
-                for (int i = 0; i < IntegerArray.Length; i++)
+                for (int i = 0; i < SpeedNumbers.Length; i++)
                 {
-                    RTB_Exec(AxisControl1, IntegerArray[i]);
+                    RTB_Exec(AxisControl1, SpeedNumbers[i]);
                 }
             }
             catch
@@ -511,7 +511,7 @@ namespace StageControl
             {
                 // The array length is set per controller type below, so an unknown type sends only
                 // the speed number.
-                int[] Those = new int[] { };
+                int[] SpeedValues = new int[] { };
                 switch (ControllerType)
                 {
                     case "SC-020":
@@ -520,67 +520,67 @@ namespace StageControl
                     case "SC-400":
                     case "SC-410":
                     case "SC-800":
-                        Array.Resize(ref Those, 4);
+                        Array.Resize(ref SpeedValues, 4);
                         switch (Language)
                         {
                             case "ja":
-                                Those[0] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime;
+                                SpeedValues[0] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.sC_SysParam1.SpeedTables[SpeedNo].DecTime;
                                 break;
                             default:
-                                Those[0] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].DecTime;
+                                SpeedValues[0] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.sC_SysParam2.SpeedTables[SpeedNo].DecTime;
                                 break;
                         }
                         break;
                     case "CRUX":
                     case "CRUX-A":
                     case "CRUX-D":
-                        Array.Resize(ref Those, 4);
+                        Array.Resize(ref SpeedValues, 4);
                         switch (Language)
                         {
                             case "ja":
-                                Those[0] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccCurve;
+                                SpeedValues[0] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.cru_SysParam1.SpeedTables[SpeedNo].AccCurve;
                                 break;
                             default:
-                                Those[0] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccCurve;
+                                SpeedValues[0] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.cru_SysParam2.SpeedTables[SpeedNo].AccCurve;
                                 break;
                         }
                         break;
                     case "ARIES":
                     case "TAURUS":
                     case "HTS-16C-4":
-                        Array.Resize(ref Those, 5);
+                        Array.Resize(ref SpeedValues, 5);
                         switch (Language)
                         {
                             case "ja":
-                                Those[0] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].DecTime;
-                                Those[4] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccDecPattern;
+                                SpeedValues[0] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].DecTime;
+                                SpeedValues[4] = AxisControl1.ari_SysParam1.SpeedTables[SpeedNo].AccDecPattern;
                                 break;
                             default:
-                                Those[0] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].StartSpeed;
-                                Those[1] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].TopSpeed;
-                                Those[2] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccTime;
-                                Those[3] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].DecTime;
-                                Those[4] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccDecPattern;
+                                SpeedValues[0] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].StartSpeed;
+                                SpeedValues[1] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].TopSpeed;
+                                SpeedValues[2] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccTime;
+                                SpeedValues[3] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].DecTime;
+                                SpeedValues[4] = AxisControl1.ari_SysParam2.SpeedTables[SpeedNo].AccDecPattern;
                                 break;
                         }
                         break;
                 }
-                WTB_Exec(AxisControl1.PM_Number, SpeedNo, Those);
+                WTB_Exec(AxisControl1.PM_Number, SpeedNo, SpeedValues);
             }
             catch
             {
@@ -591,7 +591,7 @@ namespace StageControl
         {
             try
             {
-                int[] TargetItemsArray = new int[] { };
+                int[] SpeedNumbers = new int[] { };
                 switch (ControllerType)
                 {
                     case "SC-020":
@@ -600,12 +600,12 @@ namespace StageControl
                     case "SC-400":
                     case "SC-410":
                     case "SC-800":
-                        TargetItemsArray = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                        SpeedNumbers = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                         break;
                     case "CRUX":
                     case "CRUX-A":
                     case "CRUX-D":
-                        TargetItemsArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                        SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                         break;
                     case "ARIES":
                     case "TAURUS":
@@ -613,22 +613,22 @@ namespace StageControl
                         switch (VersionText)
                         {
                             case "0.0.1":
-                                TargetItemsArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                                SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                                 break;
                             default:
-                                TargetItemsArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                                SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                                 break;
                         }
                         break;
                     // Unknown controller types get tables 0 to 11.
                     default:
-                        TargetItemsArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+                        SpeedNumbers = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
                         break;
                 }
 
-                for (int i = 0; i < TargetItemsArray.Length; i++)
+                for (int i = 0; i < SpeedNumbers.Length; i++)
                 {
-                    WTB_Exec(AxisControl1, TargetItemsArray[i]);
+                    WTB_Exec(AxisControl1, SpeedNumbers[i]);
                 }
             }
             catch
@@ -743,9 +743,9 @@ namespace StageControl
 
                     // The current axis values are copied into AxisControlParams first so the saved
                     // Params1 is up to date.
-                    foreach (AxisControl i in AxisControls1)
+                    foreach (AxisControl Axis1 in AxisControls1)
                     {
-                        PutAxisParams(i);
+                        PutAxisParams(Axis1);
                     }
                     Data1.Params1 = AxisControlParams;
                     switch (Path.GetExtension(FilePath))
@@ -865,9 +865,9 @@ namespace StageControl
                     
                     AxisControlParams = Data1.Params1;
 
-                    foreach (AxisControl i in AxisControls1)
+                    foreach (AxisControl Axis1 in AxisControls1)
                     {
-                        GetAxisParams(i);
+                        GetAxisParams(Axis1);
                     }
                     // Positions are read only when a port is available after connecting.
                     if (PortAvailable)
@@ -973,24 +973,24 @@ namespace StageControl
             {
                 if (IsARI)
                 {
-                    Button current1 = (Button)sender;
+                    Button OutputButton = (Button)sender;
                     // The output number is read from the button text after its first three
                     // characters.
-                    int i = Convert.ToInt32(current1.Text.Substring(3));
+                    int out_No = Convert.ToInt32(OutputButton.Text.Substring(3));
                     int value = 0;
                     // The button colour is changed before the command is sent, and the ROT and RIN
                     // reads that follow refresh the stored signal states.
-                    if (DigitalIO1.OutputSignals[i].Equals(0))
+                    if (DigitalIO1.OutputSignals[out_No].Equals(0))
                     {
                         value = 1;
-                        DigitalIO1.ChangeBackColor( current1, Color.FromName(current1.Tag.ToString()));
+                        DigitalIO1.ChangeBackColor( OutputButton, Color.FromName(OutputButton.Tag.ToString()));
                     }
                     else
                     {
                         value = 0;
-                        DigitalIO1.ChangeBackColor(current1, Color.DimGray);
+                        DigitalIO1.ChangeBackColor(OutputButton, Color.DimGray);
                     }
-                    WOT_Exec(i, value);
+                    WOT_Exec(out_No, value);
                     ROT_Exec();
                     RIN_Exec();
                 }
