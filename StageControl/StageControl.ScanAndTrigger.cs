@@ -93,7 +93,7 @@ namespace StageControl
                 int MainAxisIndex = CygMainAxisIndex;
                 int SlaveAxisIndex = CygSlaveAxisIndex;
 
-                int[] Dirctions;
+                int[] Positionings;
                 int[] Speeds;
                 int[][] Counts = new int[2][];
                 for (int Ch = 0; Ch < Counts.Length; Ch++)
@@ -116,14 +116,14 @@ namespace StageControl
                     {
                         if (!CygStartPoints[1].Equals(0))
                         {
-                            SPS_Exec(CygScanAxes, CygStartPoints, 1, CounterControl.Instance.Speed);
+                            SPS_Exec(CygScanAxes, CygStartPoints, PositioningMode.RPS, CounterControl.Instance.Speed);
                             BusyLoop();
                         }
                     }
                 }
                 else
                 {
-                    SPS_Exec(CygScanAxes, CygStartPoints, 1, CounterControl.Instance.Speed);
+                    SPS_Exec(CygScanAxes, CygStartPoints, PositioningMode.RPS, CounterControl.Instance.Speed);
                     BusyLoop();
                 }
 
@@ -141,12 +141,12 @@ namespace StageControl
                     {
                         // Every selected channel gets its counting start from the main axis only,
                         // spaced by CygInterval.
-                        LSP_Exec(CygSelectedChannels[k], CygInterval, CygScanAxes[0], 1); // Enter counting start position based on main axis
+                        LSP_Exec(CygSelectedChannels[k], CygInterval, CygScanAxes[0], CygnusReset.CounterReset); // Enter counting start position based on main axis
                         RCS_Exec(CygSelectedChannels[k]);                                 // Restart LSP
                     }
                     // Continuous mode drives all scan axes to CygScanWidth at the single panel
                     // speed and counts while they move.
-                    SPS_Exec(CygScanAxes, CygScanWidth, 1, CounterControl.Instance.Speed); //Move to the end of the spec
+                    SPS_Exec(CygScanAxes, CygScanWidth, PositioningMode.RPS, CounterControl.Instance.Speed); //Move to the end of the spec
                     BusyLoop();
                     CheckAndReadCygnusData(CygSelectedChannels, ref Counts);
                     SetIntegralCountsOnCounterControl(Counts);
@@ -159,12 +159,12 @@ namespace StageControl
                         // Stepping uses each axis's own speed and always steps in the positive
                         // direction.
                         Speeds = new int[] { this.AxisControls1[MainAxisIndex].Speed };
-                        Dirctions = new int[] { 1 };
+                        Positionings = new int[] { PositioningMode.RPS };
                     }
                     else
                     {
                         Speeds = new int[] { this.AxisControls1[MainAxisIndex].Speed, this.AxisControls1[SlaveAxisIndex].Speed };
-                        Dirctions = new int[] { 1, 1 };
+                        Positionings = new int[] { PositioningMode.RPS, PositioningMode.RPS };
                     }
 
                     // Stepping mode rebuilds the buffer with one row per selected channel and one
@@ -181,9 +181,9 @@ namespace StageControl
                     {
                         // Element 0 of each row is read below, so the read must leave at least one
                         // value for every selected channel.
-                        int[][] OnMem = new int[][] { new int[] { }, new int[] { } };
+                        int[][] StepCounts = new int[][] { new int[] { }, new int[] { } };
 
-                        MPS_Exec(CygScanAxes, Dirctions, Speeds, StepWidths);
+                        MPS_Exec(CygScanAxes, Positionings, Speeds, StepWidths);
 
                         BusyLoop();
 
@@ -193,17 +193,17 @@ namespace StageControl
                         // The wait is Timer plus 100 ms measured on the wall clock. Timer 500
                         // waits about 600 ms. DoEvents keeps the window live and lets the stop
                         // click arrive.
-                        var sw = System.DateTime.Now;
+                        var StartTime = System.DateTime.Now;
                         do
                         {
                             Application.DoEvents();
-                        } while (sw.AddMilliseconds((CounterControl.Instance.Timer + 100)) >= System.DateTime.Now);
+                        } while (StartTime.AddMilliseconds((CounterControl.Instance.Timer + 100)) >= System.DateTime.Now);
 
-                        CheckAndReadCygnusData(CygSelectedChannels, ref OnMem);
+                        CheckAndReadCygnusData(CygSelectedChannels, ref StepCounts);
 
                         for (int Ch = 0; Ch < CygSelectedChannels.Length; Ch++)
                         {
-                            Counts[Ch][Step] = OnMem[Ch][0];
+                            Counts[Ch][Step] = StepCounts[Ch][0];
                         }
 
                         SetIntegralCountsOnCounterControl(Counts);
@@ -300,7 +300,7 @@ namespace StageControl
                 // instead of starting.
                 if (ScanFlag)
                 {
-                    STP_Exec(0);
+                    STP_Exec(StopMode.SlowDown);
                     ScanFlag = false;                    
                 }
                 else
@@ -486,9 +486,9 @@ namespace StageControl
             {
                 foreach (var channel in channels)
                 {
-                    // These overloads always pass reset 1, so every channel is cleared when it
+                    // These overloads always pass CounterReset, so every channel is cleared when it
                     // starts.
-                    CST_Exec(channel, 1, timer);
+                    CST_Exec(channel, CygnusReset.CounterReset, timer);
                 }
             }
             catch
@@ -508,7 +508,7 @@ namespace StageControl
             {
                 foreach (var channel in CygSelectedChannels)
                 {
-                    CST_Exec(channel, 1, timer);
+                    CST_Exec(channel, CygnusReset.CounterReset, timer);
                 }
             }
             catch
@@ -589,14 +589,14 @@ namespace StageControl
 
                 CST_Exec((CounterControl.Instance.Timer / 10));
 
-                var sw = DateTime.Now;
+                var StartTime = DateTime.Now;
                 // The monitor wait is Timer plus 1000 ms. Timer 2000 sends CST 200 and waits about
                 // 3000 ms. The 10 ms sleep keeps the loop from spinning.
                 do
                 {
                     Thread.Sleep(10);
                     Application.DoEvents();
-                } while (sw.AddMilliseconds((CounterControl.Instance.Timer + 1000)) >= System.DateTime.Now);
+                } while (StartTime.AddMilliseconds((CounterControl.Instance.Timer + 1000)) >= System.DateTime.Now);
 
                 CheckAndReadCygnusData(CygSelectedChannels, ref MemoryBuf);
 
@@ -653,7 +653,7 @@ namespace StageControl
 
                 // The start time is taken before the command is sent, so the wait covers the send
                 // as well.
-                DateTime EndTime = DateTime.Now;
+                DateTime StartTime = DateTime.Now;
 
                 TFR_Exec(TFR_OutPutTime);
 
@@ -662,7 +662,7 @@ namespace StageControl
                 do
                 {
                     Application.DoEvents();
-                    if (EndTime.AddMilliseconds(TFR_OutPutTime) <= System.DateTime.Now)
+                    if (StartTime.AddMilliseconds(TFR_OutPutTime) <= System.DateTime.Now)
                     {
                         return;
                     }
@@ -723,11 +723,11 @@ namespace StageControl
         {
             try
             {
-                int[] PMChs = new int[] { 1, 2 };
+                int[] PM_Numbers = new int[] { 1, 2 };
 
                 // Only PM 1 or 2 with type 0..3 is sent. Anything else returns without sending and
                 // without an error.
-                if (PMChs.Contains(PM_Number))
+                if (PM_Numbers.Contains(PM_Number))
                 {
                     switch (TrgType)
                     {
@@ -790,18 +790,18 @@ namespace StageControl
                     {
                         // The divider goes to register 54 for sources 1..3 and register 53 for the
                         // others.
-                        int YRegNo = 53;
+                        int SYS_Number = 53;
                         switch (Source)
                         {
                             case 1:
                             case 2:
                             case 3:
-                                YRegNo = 54;
+                                SYS_Number = 54;
                                 break;
                         }
                         if (!DividerRatio.Equals(_TriggerDivRatio[index]))
                         {
-                            WSY_Exec(PM_Number, YRegNo, DividerRatio);
+                            WSY_Exec(PM_Number, SYS_Number, DividerRatio);
                         }
                     }
                     else
@@ -830,21 +830,21 @@ namespace StageControl
         {
             try
             {
-                int OnMem = 0;
+                int DividerPulses = 0;
                 // Source 0 divides by the motor resolution and source 1 by the encoder resolution.
                 // For example, 0.5 / 0.001 gives 500. Any other source leaves 0, which the int
                 // overload rejects when IsARI is set. Convert.ToInt32 rounds halves to even, so
                 // 2.5 becomes 2.
                 switch (Source)
                 {
-                    case 0:
-                        OnMem = Convert.ToInt32(DividerRatio / Resolutions[PM_Number - 1]);
+                    case TriggerSource.MotorPulse:
+                        DividerPulses = Convert.ToInt32(DividerRatio / Resolutions[PM_Number - 1]);
                         break;
-                    case 1:
-                        OnMem = Convert.ToInt32(DividerRatio / EncResolutions[PM_Number - 1]);
+                    case TriggerSource.ENC_1:
+                        DividerPulses = Convert.ToInt32(DividerRatio / EncResolutions[PM_Number - 1]);
                         break;
                 }
-                TRG_Exec(PM_Number, Source, OnMem);
+                TRG_Exec(PM_Number, Source, DividerPulses);
             }
             catch
             {
@@ -862,14 +862,14 @@ namespace StageControl
         {
             try
             {
-                int OnMem = 0;
+                int SourceNo = TriggerSource.MotorPulse;
                 // Only "ENC" and "enc" select source 1. Any other text, such as "Enc", selects 0.
                 // A null Source throws.
                 if ((Source.Equals("ENC")) || (Source.Equals("enc")))
                 {
-                    OnMem = 1;
+                    SourceNo = TriggerSource.ENC_1;
                 }
-                TRG_Exec(PM_Number, OnMem, DividerRatio);
+                TRG_Exec(PM_Number, SourceNo, DividerRatio);
             }
             catch
             {
@@ -888,7 +888,7 @@ namespace StageControl
         /// </summary>
         /// <param name="sender">The sender object.</param>
         /// <param name="e">The event arguments.</param>
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void LoggingComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -951,7 +951,7 @@ namespace StageControl
             }
         }
 
-        private void PrepareLoggingComboBox(ToolStripComboBox sender)
+        private void PrepareLoggingComboBox(ToolStripComboBox LoggingComboBox)
         {
             try
             {
@@ -959,11 +959,11 @@ namespace StageControl
                 // back.
                 if (LoggingComToFile)
                 {
-                    sender.SelectedIndex = 0;
+                    LoggingComboBox.SelectedIndex = 0;
                 }
                 else
                 {
-                    sender.SelectedIndex = 1;
+                    LoggingComboBox.SelectedIndex = 1;
                 }
             }
             catch
@@ -972,7 +972,7 @@ namespace StageControl
             }
         }
 
-        private void ComPortComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void ComPortComboBox_SelectedIndexChanged(object LoggingComboBox, EventArgs e)
         {
             try
             {
@@ -1154,7 +1154,7 @@ namespace StageControl
             "Logging OFF"});
             this.LoggingComboBox1.Name = "LoggingComboBox1";
             this.LoggingComboBox1.Size = new System.Drawing.Size(150, 23);
-            this.LoggingComboBox1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.LoggingComboBox1.SelectedIndexChanged += new System.EventHandler(this.LoggingComboBox_SelectedIndexChanged);
             // 
             // contextMenuStrip2
             // 
@@ -1214,7 +1214,7 @@ namespace StageControl
             "Logging OFF"});
             this.LoggingComboBox2.Name = "LoggingComboBox2";
             this.LoggingComboBox2.Size = new System.Drawing.Size(150, 23);
-            this.LoggingComboBox2.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.LoggingComboBox2.SelectedIndexChanged += new System.EventHandler(this.LoggingComboBox_SelectedIndexChanged);
             // 
             // serialControl1
             // 

@@ -44,7 +44,7 @@ namespace StageControl
       private Color _Recover_Color = Color.Gainsboro;
       private int _MouseWheelPls = 100;
       private int _EmgStopOnDigtalInput = 9;
-      private int _StopModeForJog = 1;
+      private int _StopModeForJog = StopMode.Emergency;
 
       [DataMember(Order = 14)]
       public string CcwLimit
@@ -83,9 +83,9 @@ namespace StageControl
         set
         {
           // Values other than 0..3 are silently ignored, so the old status stays.
-          int[] A = { 0, 1, 2, 3 };
+          int[] ValidStatuses = { 0, 1, 2, 3 };
 
-          if (A.Contains(value))
+          if (ValidStatuses.Contains(value))
           {
             _BusyStatus = value;
           }
@@ -118,9 +118,9 @@ namespace StageControl
         set
         {
           // Inputs 0..8 can be set, and the initial 9 (none) can be set back.
-          int[] A = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+          int[] ValidInputs = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
-          if (A.Contains(value))
+          if (ValidInputs.Contains(value))
           {
             _EmgStopOnDigtalInput = value;
           }
@@ -333,8 +333,7 @@ namespace StageControl
         if (value is string)
         {
           // An empty string gives a one-element array holding an empty string, not an empty array.
-          string[] arr1 = value.ToString().Split(',');
-          return arr1;
+          return value.ToString().Split(',');
         }
         else
         {
@@ -393,7 +392,6 @@ namespace StageControl
             int j = 0;
             foreach (int d in data[0])
             {
-              double x = d;
               tempX += dx;
               CountData[i][j] = tempX;
               j++;
