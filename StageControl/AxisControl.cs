@@ -1439,8 +1439,8 @@ namespace StageControl
                 return cru_SysParam2.StopModeForJog;
             }
           default:
-            // Unlisted controller types report stop mode 1, and the setter ignores them.
-            return 1;
+            // Unlisted controller types report the emergency stop mode, and the setter ignores them.
+            return StageControl.StopMode.Emergency;
         }
       }
       set
@@ -1853,29 +1853,29 @@ namespace StageControl
       {
         case 5:
           this.BusyStatus
-          = Status[0];
+          = Status[StageControl.Status.BUSY];
           this.NorgStaus
-          = Status[1];
+          = Status[StageControl.Status.NORG];
           this.OrgStatus
-          = Status[2];
+          = Status[StageControl.Status.ORG];
           this.CwLimitStats
-          = Status[3];
+          = Status[StageControl.Status.CW];
           this.CcwLimitStatus
-          = Status[4];
+          = Status[StageControl.Status.CCW];
           break;
         case 6:
           this.BusyStatus
-          = Status[0];
+          = Status[StageControl.Status.BUSY];
           this.NorgStaus
-          = Status[1];
+          = Status[StageControl.Status.NORG];
           this.OrgStatus
-          = Status[2];
+          = Status[StageControl.Status.ORG];
           this.CwLimitStats
-          = Status[3];
+          = Status[StageControl.Status.CW];
           this.CcwLimitStatus
-          = Status[4];
+          = Status[StageControl.Status.CCW];
           this.InPosition
-          = Status[5];
+          = Status[StageControl.Status.INPOS];
           break;
       }
     }
@@ -1890,13 +1890,13 @@ namespace StageControl
         try
         {
           //切り替える
-          if (this.DISP.Text.Equals("P"))
+          if (this.DISP.Text.Equals(DispMode.Pulse))
           {
-            this.DISP.Text = "E";
+            this.DISP.Text = DispMode.Encoder;
           }
           else
           {
-            this.DISP.Text = "P";
+            this.DISP.Text = DispMode.Pulse;
           }
           this.SelectDispMode(DISP.Text);
         }
@@ -1922,7 +1922,7 @@ namespace StageControl
           case "CRUX":
           case "CRUX-A":
             //CRUX系はエンコーダ表示が無いので常にパルス表示
-            this.DISP.Text = "P";
+            this.DISP.Text = DispMode.Pulse;
             break;
 
           default:
@@ -1932,7 +1932,7 @@ namespace StageControl
 
         switch (this.DISP.Text)
         {
-          case "E":
+          case DispMode.Encoder:
             // EncoderPosition.Tag holds the colour name to restore, so it has to stay a colour
             // name.
             EncoderPosition.ForeColor = Color.FromName(EncoderPosition.Tag.ToString());
@@ -1982,18 +1982,18 @@ namespace StageControl
     /// </summary>
     private void SPEED_SelectedIndexChanged(object sender, EventArgs e)
     {
-      ComboBox SelectedObj = (ComboBox)sender;
-      int LoopCount;
+      ComboBox SpeedBox = (ComboBox)sender;
+      int SpeedIndex;
 
       // Parsing an int's own text always succeeds. Casting to uint turns -1 (nothing selected)
       // into a value above 9, so a cleared selection resets to SP5. Setting SelectedIndex raises
       // this event again, and the second pass goes through unchanged.
-      switch (int.TryParse(SelectedObj.SelectedIndex.ToString(), out LoopCount))
+      switch (int.TryParse(SpeedBox.SelectedIndex.ToString(), out SpeedIndex))
       {
         case true:
-          if ((uint)LoopCount > 9)
+          if ((uint)SpeedIndex > 9)
           {
-            SelectedObj.SelectedIndex = 5;
+            SpeedBox.SelectedIndex = 5;
           }
           break;
 
