@@ -1402,19 +1402,19 @@ namespace SystemParam
                     // Expects at least five comma-separated integers: start speed, top speed,
                     // acceleration time, deceleration time, pattern. Fewer parts or a non-numeric
                     // part throws, and nothing here catches it. Parts after the fifth are ignored.
-                    string[] sts = value.ToString().Split(',');
+                    string[] parts = value.ToString().Split(',');
 
                     // The parameterless constructor fills in the No.9 defaults, and every field is
                     // then overwritten below. AccDecPattern is assigned through its setter, so a
                     // value other than 1 to 3 becomes 2.
                     SpeedTable st = new SpeedTable();
 
-                    st.StartSpeed = Convert.ToInt32(sts[0]);
-                    st.TopSpeed = Convert.ToInt32(sts[1]);
-                    st.AccTime = Convert.ToInt32(sts[2]);
-                    st.DecTime = Convert.ToInt32(sts[3]);
+                    st.StartSpeed = Convert.ToInt32(parts[0]);
+                    st.TopSpeed = Convert.ToInt32(parts[1]);
+                    st.AccTime = Convert.ToInt32(parts[2]);
+                    st.DecTime = Convert.ToInt32(parts[3]);
                     // Unlike InputData, this assignment goes through the validating setter.
-                    st.AccDecPattern = Convert.ToInt32(sts[4]);
+                    st.AccDecPattern = Convert.ToInt32(parts[4]);
 
                     return st;
                 }

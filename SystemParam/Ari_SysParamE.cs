@@ -216,7 +216,7 @@ namespace SystemParam
 		///
 		/// [Motor Driver]
 		/// 
-		/// SYS No.63  Servo Alarm Variable 0: valid 1: invalid
+		/// SYS No.63  Servo Alarm Variable 0: invalid 1: valid
 		private int _ServoAlarmVarid = 0;
 
 		///
@@ -610,7 +610,6 @@ namespace SystemParam
 		/// <summary>
 		/// CWのソフトリミットアドレス取得
 		/// </summary>
-		/// <remarks>addpara Class="Ari_SysParamE" Method="get_CwLimitPulse" type="PARAMETER"</remarks>
 		[Browsable(false)]
 		public int CwLimitPulse
 		{
@@ -1439,19 +1438,19 @@ namespace SystemParam
 					// table No.0 shows as "500,1000,16,16,2". ConvertFrom reads the same five
 					// fields in this order, so the two must change together.
 					Ari_SysParamE.SpeedTable sp = (SpeedTable)value;
-					System.Text.StringBuilder str = new System.Text.StringBuilder();
+					System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-					str.Append(sp.StartSpeed);
-					str.Append(",");
-					str.Append(sp.TopSpeed);
-					str.Append(",");
-					str.Append(sp.AccTime);
-					str.Append(",");
-					str.Append(sp.DecTime);
-					str.Append(",");
-					str.Append(sp.AccDecPattern);
+					sb.Append(sp.StartSpeed);
+					sb.Append(",");
+					sb.Append(sp.TopSpeed);
+					sb.Append(",");
+					sb.Append(sp.AccTime);
+					sb.Append(",");
+					sb.Append(sp.DecTime);
+					sb.Append(",");
+					sb.Append(sp.AccDecPattern);
 
-					return str.ToString();
+					return sb.ToString();
 				}
 
 				return base.ConvertTo(context, culture, value, destinationType);
@@ -1474,18 +1473,18 @@ namespace SystemParam
 					// Expects exactly the five comma-separated fields written by ConvertTo. With
 					// fewer than five parts the indexing throws, and a part that is not an integer
 					// makes Convert.ToInt32 throw. Nothing here catches either.
-					string[] str = value.ToString().Split(new[] { ',' });
+					string[] parts = value.ToString().Split(new[] { ',' });
 					// The parameterless constructor fills in the table No.9 defaults first, but
 					// all five fields are overwritten just below.
 					SpeedTable sp = new SpeedTable();
 
-					sp.StartSpeed = System.Convert.ToInt32(str[0]);
-					sp.TopSpeed = System.Convert.ToInt32(str[1]);
-					sp.AccTime = System.Convert.ToInt32(str[2]);
-					sp.DecTime = System.Convert.ToInt32(str[3]);
+					sp.StartSpeed = System.Convert.ToInt32(parts[0]);
+					sp.TopSpeed = System.Convert.ToInt32(parts[1]);
+					sp.AccTime = System.Convert.ToInt32(parts[2]);
+					sp.DecTime = System.Convert.ToInt32(parts[3]);
 					// This goes through the AccDecPattern setter, so any value other than 1 or 3
 					// is stored as 2.
-					sp.AccDecPattern = System.Convert.ToInt32(str[4]);
+					sp.AccDecPattern = System.Convert.ToInt32(parts[4]);
 
 					return sp;
 				}

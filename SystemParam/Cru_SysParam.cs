@@ -478,7 +478,7 @@ namespace SystemParam
 				}
 				// Drops the unit, so "0.75A" becomes "0.75". The bare index texts "0" and "1" are
 				// accepted too.
-				switch (value.ToString().Split('A')[0])
+				switch (value.Split('A')[0])
 				{
 					case "0.75":
 					case "0":
@@ -838,12 +838,12 @@ namespace SystemParam
 				{
 					// Needs at least four fields. Fewer throws on indexing, and non-numeric text
 					// throws in Convert. An out-of-range curve keeps the default 2.
-					string[] str = value.ToString().Split(',');
+					string[] parts = value.ToString().Split(',');
 					SpeedTable st = new SpeedTable();
-					st.StartSpeed = Convert.ToInt32(str[0]);
-					st.TopSpeed = Convert.ToInt32(str[1]);
-					st.AccTime = Convert.ToInt32(str[2]);
-					st.AccCurve = Convert.ToInt32(str[3]);
+					st.StartSpeed = Convert.ToInt32(parts[0]);
+					st.TopSpeed = Convert.ToInt32(parts[1]);
+					st.AccTime = Convert.ToInt32(parts[2]);
+					st.AccCurve = Convert.ToInt32(parts[3]);
 
 					return st;
 				}

@@ -424,7 +424,7 @@ namespace SystemParam
 				else{
 					// Accepts "0.75A", "0.75" or the index "0"; text after the first 'A' is
 					// dropped. Unmatched text leaves the value unchanged.
-					switch(value.ToString().Split('A')[0]){
+					switch(value.Split('A')[0]){
 							 case "0.75":
 						 case "0":
 							 _CurrentNo = 0;
@@ -673,19 +673,19 @@ namespace SystemParam
 
 				if(destinationType == typeof(string) && value is SpeedTable){
 					SpeedTable sp = (SpeedTable)value;
-					System.Text.StringBuilder strVal = new System.Text.StringBuilder();
+					System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
 					// Writes "start,top,acc,curve", e.g. "500,1000,16,2" for table 0; ConvertFrom
 					// reads the same order back.
-					strVal.Append(sp.StartSpeed);
-					strVal.Append(",");
-					strVal.Append(sp.TopSpeed);
-					strVal.Append(",");
-					strVal.Append(sp.AccTime);
-					strVal.Append(",");
-					strVal.Append(sp.AccCurve);
+					sb.Append(sp.StartSpeed);
+					sb.Append(",");
+					sb.Append(sp.TopSpeed);
+					sb.Append(",");
+					sb.Append(sp.AccTime);
+					sb.Append(",");
+					sb.Append(sp.AccCurve);
 
-					return strVal.ToString();
+					return sb.ToString();
 				}
 				return base.ConvertTo(context, culture, value, destinationType);
 			}
@@ -703,13 +703,13 @@ namespace SystemParam
 					// Fewer than four comma-separated parts throws IndexOutOfRange and non-numeric
 					// parts throw FormatException; extra parts are ignored. An invalid curve keeps
 					// the default 2.
-					string[] strVal = value.ToString().Split(',');
+					string[] parts = value.ToString().Split(',');
 					SpeedTable sp = new SpeedTable();
 
-					sp.StartSpeed = Convert.ToInt32(strVal[0]);
-					sp.TopSpeed = Convert.ToInt32(strVal[1]);
-					sp.AccTime = Convert.ToInt32(strVal[2]);
-					sp.AccCurve = Convert.ToInt32(strVal[3]);
+					sp.StartSpeed = Convert.ToInt32(parts[0]);
+					sp.TopSpeed = Convert.ToInt32(parts[1]);
+					sp.AccTime = Convert.ToInt32(parts[2]);
+					sp.AccCurve = Convert.ToInt32(parts[3]);
 
 					return sp;
 				}

@@ -380,17 +380,17 @@ namespace SystemParam
 				}
 				else
 				{
-					int i;
+					int pulse;
 					try
 					{
-						i = Convert.ToInt32(value);
+						pulse = Convert.ToInt32(value);
 					}
 					catch (Exception)
 					{
 						// Text that does not parse keeps the current limit instead of throwing.
-						i = this._CcwSoftLimit;
+						pulse = this._CcwSoftLimit;
 					}
-					if (i <= -8388607)
+					if (pulse <= -8388607)
 					{
 						this._CcwSoftLimit = -8388607;
 					}
@@ -399,13 +399,13 @@ namespace SystemParam
 						// The CCW limit must stay at or below the CW limit. An input above it is
 						// clamped to one pulse short, so with CW at 1000 an input of 2000 stores
 						// 999. An input equal to the CW limit is kept.
-						if (i > this.CwLimitPulse)
+						if (pulse > this.CwLimitPulse)
 						{
 							this._CcwSoftLimit = this.CwLimitPulse - 1;
 						}
 						else
 						{
-							this._CcwSoftLimit = i;
+							this._CcwSoftLimit = pulse;
 						}
 					}
 				}
@@ -451,18 +451,18 @@ namespace SystemParam
 				}
 				else
 				{
-					int i;
+					int pulse;
 					try
 					{
-						i = Convert.ToInt32(value);
+						pulse = Convert.ToInt32(value);
 					}
 					catch (Exception)
 					{
 						// Text that does not parse keeps the current limit.
-						i = this._CwSoftLimit;
+						pulse = this._CwSoftLimit;
 					}
 					// Inputs at or above 8388607 collapse to 8388607, which the getter shows as ∞.
-					if (8388607 <= i)
+					if (8388607 <= pulse)
 					{
 						this._CwSoftLimit = 8388607;
 					}
@@ -470,13 +470,13 @@ namespace SystemParam
 					{
 						// This mirrors the CCW setter. An input below the CCW limit becomes one
 						// pulse above it, so with CCW at -1000 an input of -2000 stores -999.
-						if (i < this.CcwLimitPulse)
+						if (pulse < this.CcwLimitPulse)
 						{
 							this._CwSoftLimit = this.CcwLimitPulse + 1;
 						}
 						else
 						{
-							this._CwSoftLimit = i;
+							this._CwSoftLimit = pulse;
 						}
 					}
 				}
@@ -855,10 +855,10 @@ namespace SystemParam
 			{
 				// Values are matched by exact double equality. Only inputs equal to these literals
 				// are stored, and anything else leaves the previous value unchanged.
-				double[] a = { 0.35, 0.75, 1.44 };
-				foreach (double d in a)
+				double[] available = { 0.35, 0.75, 1.44 };
+				foreach (double allowed in available)
 				{
-					if (d.Equals(value))
+					if (allowed.Equals(value))
 					{
 						this._Current = value;
 						break;
@@ -884,11 +884,11 @@ namespace SystemParam
 			{
 				// Only these exact settings are accepted, including the fractional 2.5. Other
 				// values are ignored without error.
-				double[] a = { 1, 2, 2.5, 4, 8, 10, 16, 20,
+				double[] available = { 1, 2, 2.5, 4, 8, 10, 16, 20,
 							   25, 40, 80, 100, 125, 200, 250 };
-				foreach (double d in a)
+				foreach (double allowed in available)
 				{
-					if (d.Equals(value))
+					if (allowed.Equals(value))
 					{
 						this._MicroStep = value;
 						break;
@@ -1240,12 +1240,12 @@ namespace SystemParam
 					// Split on commas with no trimming and no count check. Fewer than four fields
 					// throws IndexOutOfRangeException, and a non-numeric field throws
 					// FormatException. Any fields beyond the fourth are ignored.
-					string[] str = value.ToString().Split(',');
+					string[] parts = value.ToString().Split(',');
 					SpeedTable st = new SpeedTable();
-					st.StartSpeed = Convert.ToInt32(str[0]);
-					st.TopSpeed = Convert.ToInt32(str[1]);
-					st.AccTime = Convert.ToInt32(str[2]);
-					st.DecTime = Convert.ToInt32(str[3]);
+					st.StartSpeed = Convert.ToInt32(parts[0]);
+					st.TopSpeed = Convert.ToInt32(parts[1]);
+					st.AccTime = Convert.ToInt32(parts[2]);
+					st.DecTime = Convert.ToInt32(parts[3]);
 
 					return st;
 				}

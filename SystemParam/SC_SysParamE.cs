@@ -848,15 +848,15 @@ namespace SystemParam
 				// ConvertFrom reads them back by position, so both must keep the same order.
 				if (destinationType == typeof(string) && value is SpeedTable)
 				{
-					SpeedTable ta = (SpeedTable)value;
+					SpeedTable st = (SpeedTable)value;
 					
-					System.Text.StringBuilder temp = new System.Text.StringBuilder();
-					temp.Append(ta.StartSpeed); temp.Append(",");
-					temp.Append(ta.TopSpeed); temp.Append(",");
-					temp.Append(ta.AccTime); temp.Append(",");
-					temp.Append(ta.DecTime);
+					System.Text.StringBuilder sb = new System.Text.StringBuilder();
+					sb.Append(st.StartSpeed); sb.Append(",");
+					sb.Append(st.TopSpeed); sb.Append(",");
+					sb.Append(st.AccTime); sb.Append(",");
+					sb.Append(st.DecTime);
 
-					return temp.ToString();
+					return sb.ToString();
 				}
 
 				return base.ConvertTo(context, culture, value, destinationType);
@@ -892,14 +892,14 @@ namespace SystemParam
 					// The text must hold at least four comma-separated integers. Fewer fields
 					// throw IndexOutOfRangeException, and text that is not a number makes
 					// Convert.ToInt32 throw FormatException; fields past the fourth are ignored.
-					string[] v = value.ToString().Split(new char[] {',' });
+					string[] parts = value.ToString().Split(new char[] {',' });
 					// The values start from the parameterless defaults (500, 10000, 52, 52) and
 					// then all four are overwritten.
 					SpeedTable sp = new SpeedTable();
-					sp.StartSpeed = Convert.ToInt32(v[0]);
-					sp.TopSpeed   = Convert.ToInt32(v[1]);
-					sp.AccTime    = Convert.ToInt32(v[2]);
-					sp.DecTime    = Convert.ToInt32(v[3]);
+					sp.StartSpeed = Convert.ToInt32(parts[0]);
+					sp.TopSpeed   = Convert.ToInt32(parts[1]);
+					sp.AccTime    = Convert.ToInt32(parts[2]);
+					sp.DecTime    = Convert.ToInt32(parts[3]);
 
 					return sp;
 				}
